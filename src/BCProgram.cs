@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Forms;
+using BattConfig;
+
+namespace BattConfig
+{
+    /// <summary>
+    /// Main class, entry point.
+    /// </summary>
+    static class BCProgram
+    {
+        /// <summary>
+        /// Starts Info Box, or Index Form.
+        /// </summary>
+        [MTAThread]
+        static void Main(String[] args)
+        {
+            bool resources = BCActions.CheckLocalizationResources();
+
+            if (resources)
+            {
+                Application.Run(new BCAboutBoxForm());
+            }
+            else
+            {
+                Application.Run(new BCIndexForm());
+            }
+        }
+    }
+}

@@ -1,0 +1,2374 @@
+/*
+ * Keeps the clock settings in static fields, most of them loaded once from values under one
+ * current-user registry key. Every change is written straight back through typed SetRegValue
+ * overloads, which also raise a shared settingsChanged flag. Single settings are properties.
+ * Per-row, per-info-kind and per-stripe settings are method pairs: a getter that takes an index
+ * and a setter that takes index and value, over fixed-size arrays. AutoSave turns the flag into
+ * one BCActions.ActionSettingsChanged call, while Reset, Export and Import work on the registry
+ * key directly and leave the cached fields as they are. The remaining members are small UI helpers
+ * for pick lists, number buttons, int/string conversion and colour unpacking.
+ */
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Drawing;
+using Microsoft.Win32;
+
+using SmartControl;
+
+namespace BattConfig
+{
+	/// <summary>
+	/// BCSettings manages all the settings.
+	/// </summary>
+	public static class BCSettings
+	{
+		/// <summary>
+		/// Members number 0 to 51 in declaration order, 52 in all, which is MAX_ENUM and the length
+		/// of the per-kind arrays infoMultiply, infoDivide, format, logToRegistry and logToFile.
+		/// Settings such as BattClockInfo store these numbers as plain ints, so inserting or
+		/// reordering a member changes what every stored number refers to.
+		/// </summary>
+		public enum EClockInfo
+		{
+			CLOCKINFO_EMPTY,                           	// empty
+			CLOCKINFO_24HH_MM,                         	// hh:mm (24 hours)
+            CLOCKINFO_24H_MM,                           // h:mm (24 hours)
+            CLOCKINFO_12HH_MM,                          // hh:mm (12 hours)
+            CLOCKINFO_12H_MM,                           // h:mm (12 hours)
+            CLOCKINFO_DD_MM,                            // dd-mm-yy
+            CLOCKINFO_D_M,                              // d-m-yy
+            CLOCKINFO_MM_DD,                            // mm-dd-yy
+            CLOCKINFO_M_D,                              // m-d-yy
+			CLOCKINFO_FORMAT_STRING1,                 // format string1
+			CLOCKINFO_FORMAT_STRING2,                 // format string2
+			CLOCKINFO_FORMAT_STRING3,                 // format string3
+			CLOCKINFO_BATT,                            	// battery percentage
+			CLOCKINFO_BATTERY_TEMPERATURE,            	// battery temperature
+			CLOCKINFO_BATTERY_CURRENT,         	       	// battery current
+			CLOCKINFO_BATTERY_CURRENT_FORCE,        	// battery current (when battery low, force to zero)
+			CLOCKINFO_BATTERY_VOLTAGE,                	// battery voltage
+			CLOCKINFO_BATTERY_WATT,                    	// battery power in Watt
+			CLOCKINFO_MINUTES_DISPLAY_ON,              	// duration display on in minutes
+			CLOCKINFO_MINUTES_STANDBY,                 	// duration standby in minutes
+			CLOCKINFO_MINUTES_UPTIME,                  	// duration uptime in minutes
+			CLOCKINFO_MINUTES_CALL,                    	// duration call in minutes
+			CLOCKINFO_FREE_MEMORY,                     	// free memory in percentage
+			CLOCKINFO_FREE_MEMORY_MB,                 	// free memory in MB
+			CLOCKINFO_CPU,                             	// cpu in percentage
+			CLOCKINFO_CPU_MHZ,                        	// cpu speed in MHZ
+			CLOCKINFO_REGKEY1,                          // RegKey string0
+			CLOCKINFO_REGKEY2,                          // RegKey string1
+			CLOCKINFO_REGKEY3,                          // RegKey string2
+			CLOCKINFO_REGKEY4,                          // RegKey string3
+			CLOCKINFO_REGKEY5,                          // RegKey string4
+			CLOCKINFO_REGKEY6,                          // RegKey string5
+			CLOCKINFO_WIFICONNECTED,                	// IsWifiConnected
+			CLOCKINFO_WIFIKBITSPERSECOND,          		// WifiKBitsPerSecond
+			CLOCKINFO_WIFIKBYTESRECEIVED, 				// WifiKBytesReceived
+			CLOCKINFO_WIFIKBYTESSENT,    				// WifiKBytesSent
+			CLOCKINFO_WIFIKBYTES,       				// WifiKBytesIO
+			CLOCKINFO_WIFICONNECTTIME,       	 		// WifiConnectTime
+			CLOCKINFO_WIFIKBYTESRECEIVEDTOTAL,   		// WifiKBytesReceivedTotal
+			CLOCKINFO_WIFIKBYTESSENTTOTAL,       		// WifiKBytesSentTotal
+			CLOCKINFO_WIFIKBYTESTOTAL,       			// WifiKBytesTotal
+			CLOCKINFO_WIFICONNECTTIMETOTAL,       		// WifiConnectTimeTotal
+			CLOCKINFO_MOBILECONNECTED,                	// IsMobileConnected
+			CLOCKINFO_MOBILEKBITSPERSECOND,   			// MobileKBitsPerSecond
+			CLOCKINFO_MOBILEKBYTESRECEIVED,				// MobileKBytesReceived
+			CLOCKINFO_MOBILEKBYTESSENT,    				// MobileKBytesSent
+			CLOCKINFO_MOBILEKBYTES,       				// MobileKBytesIO
+			CLOCKINFO_MOBILECONNECTTIME,       	 		// MobileConnectTime
+			CLOCKINFO_MOBILEKBYTESRECEIVEDTOTAL,   		// MobileKBytesReceivedTotal
+			CLOCKINFO_MOBILEKBYTESSENTTOTAL,       		// MobileKBytesSentTotal
+			CLOCKINFO_MOBILEKBYTESTOTAL,       			// MobileKBytesTotal
+			CLOCKINFO_MOBILECONNECTTIMETOTAL,       	// MobileConnectTimeTotal
+		};
+
+		/// <summary>
+		/// Each limit matches the length of the literal arrays below (12 info rows, 3 format
+		/// strings, 6 registry keys, 6 stripes). The arrays are written out by hand, so changing a
+		/// constant does not resize them.
+		/// </summary>
+		public const int MAX_ENUM           = 52;
+		public const int MAX_INFO_ROWS      = 12;
+		public const int MAX_FORMAT_STRINGS =  3;
+		public const int MAX_REGKEYS        =  6;
+		public const int MAX_STRIPES        =  6;
+
+		/// <summary>
+		/// RegistryKey for object lock.
+		/// </summary>
+		private static RegistryKey lockSettingsKey = 
+			Registry.CurrentUser.OpenSubKey("Software\\VelvoTec\\BattClock3", true);
+
+		/// <summary>
+		/// settingsChanged because of Set???.
+		/// </summary>
+		private static bool settingsChanged = false;
+
+		/// <summary>
+		/// Static initializers run in textual order, so lockSettingsKey and settingsChanged are
+		/// ready before this call and before every GetRegValue below. Calling LogDebug here reads
+		/// the LogDebug value through the property setter, which writes it back to the registry and
+		/// copies it into BCLog.LogDebug. If the stored value is true it differs from the starting
+		/// false, so settingsChanged is already true after initialization. Because
+		/// logDebugInitialized is declared further down, its own initializer later puts it back to
+		/// false.
+		/// </summary>
+		private static bool logdebug = LogDebug;
+
+		/// <summary>
+		/// The setter trims the text before comparing and storing it under BattClockVersion, so a
+		/// null value fails at Trim before SetRegValue is reached.
+		/// </summary>
+		public static string BattClockVersion
+		{
+			set
+			{
+				battClockVersion = SetRegValue("BattClockVersion", value.Trim(), battClockVersion);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("battClockVersion=" + battClockVersion);
+				}
+				return battClockVersion;
+			}
+		}
+		/// <summary>
+		/// The fallback passed to GetRegValue is this field itself, which is still null while its
+		/// initializer runs. With no BattClockVersion value, or no key at all, the property
+		/// therefore starts as null rather than as an empty string.
+		/// </summary>
+		private static string battClockVersion = GetRegValue("BattClockVersion", battClockVersion);
+		/// <summary>
+		/// Index is 1-based, 1 to 12 (MAX_INFO_ROWS), and maps to slot index-1, so 0 or 13 throws
+		/// IndexOutOfRangeException. The result is an EClockInfo number: with nothing stored, row 1
+		/// gives 1 (CLOCKINFO_24HH_MM) and row 2 gives 12 (CLOCKINFO_BATT).
+		/// </summary>
+		public static int BattClockInfo(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("battClockInfo" + index + "="
+					+ battClockInfo[index-1]);
+			}
+			return battClockInfo[index-1];
+		}
+		/// <summary>
+		/// The registry name carries the same 1-based number as the caller's index, so
+		/// BattClockInfo(3, 1) writes value BattClockInfo3 = 1 and sets slot 2.
+		/// </summary>
+		public static void BattClockInfo(int index, int value)
+		{
+			battClockInfo[index-1] = 
+				SetRegValue("BattClockInfo" + index, value, battClockInfo[index-1]);
+		}
+		/// <summary>
+		/// Row 1 defaults to the 24-hour time, row 2 to the battery percentage, and rows 3 to 12 to
+		/// CLOCKINFO_EMPTY.
+		/// </summary>
+		private static int[] battClockInfo =
+		{
+			GetRegValue("BattClockInfo1",  (int) EClockInfo.CLOCKINFO_24HH_MM),
+			GetRegValue("BattClockInfo2",  (int) EClockInfo.CLOCKINFO_BATT),
+			GetRegValue("BattClockInfo3",  (int) EClockInfo.CLOCKINFO_EMPTY),
+			GetRegValue("BattClockInfo4",  (int) EClockInfo.CLOCKINFO_EMPTY),
+			GetRegValue("BattClockInfo5",  (int) EClockInfo.CLOCKINFO_EMPTY),
+			GetRegValue("BattClockInfo6",  (int) EClockInfo.CLOCKINFO_EMPTY),
+			GetRegValue("BattClockInfo7",  (int) EClockInfo.CLOCKINFO_EMPTY),
+			GetRegValue("BattClockInfo8",  (int) EClockInfo.CLOCKINFO_EMPTY),
+			GetRegValue("BattClockInfo9",  (int) EClockInfo.CLOCKINFO_EMPTY),
+			GetRegValue("BattClockInfo10", (int) EClockInfo.CLOCKINFO_EMPTY),
+			GetRegValue("BattClockInfo11", (int) EClockInfo.CLOCKINFO_EMPTY),
+			GetRegValue("BattClockInfo12", (int) EClockInfo.CLOCKINFO_EMPTY)
+		};
+
+		/// <summary>
+		/// The getter and setter both address slot index-1, so index runs from 1 to 52. The setter
+		/// names the registry value LogToRegistry plus that same index.
+		/// </summary>
+		public static bool LogToRegistry(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("logToRegistry" + index + "="
+					+ logToRegistry[index-1]);
+			}
+			return logToRegistry[index-1];
+		}
+		public static void LogToRegistry(int index, bool value)
+		{
+			logToRegistry[index-1] = 
+				SetRegValue("LogToRegistry" + index, value,
+					logToRegistry[index-1]);
+		}
+		/// <summary>
+		/// The array has 52 slots, one more than the 51 numbered registry values. Slot 0 starts as
+		/// a constant false that is never read from the registry, and slot k (1 to 51) is loaded
+		/// from LogToRegistryk.
+		/// </summary>
+		private static bool[] logToRegistry =
+		{
+			false, 
+			GetRegValue("LogToRegistry1", false), 
+			GetRegValue("LogToRegistry2", false), 
+			GetRegValue("LogToRegistry3", false), 
+			GetRegValue("LogToRegistry4", false), 
+			GetRegValue("LogToRegistry5", false), 
+			GetRegValue("LogToRegistry6", false), 
+			GetRegValue("LogToRegistry7", false), 
+			GetRegValue("LogToRegistry8", false), 
+			GetRegValue("LogToRegistry9", false), 
+			GetRegValue("LogToRegistry10", false), 
+			GetRegValue("LogToRegistry11", false), 
+			GetRegValue("LogToRegistry12", false), 
+			GetRegValue("LogToRegistry13", false), 
+			GetRegValue("LogToRegistry14", false), 
+			GetRegValue("LogToRegistry15", false), 
+			GetRegValue("LogToRegistry16", false), 
+			GetRegValue("LogToRegistry17", false), 
+			GetRegValue("LogToRegistry18", false), 
+			GetRegValue("LogToRegistry19", false), 
+			GetRegValue("LogToRegistry20", false), 
+			GetRegValue("LogToRegistry21", false), 
+			GetRegValue("LogToRegistry22", false), 
+			GetRegValue("LogToRegistry23", false), 
+			GetRegValue("LogToRegistry24", false), 
+			GetRegValue("LogToRegistry25", false), 
+			GetRegValue("LogToRegistry26", false), 
+			GetRegValue("LogToRegistry27", false), 
+			GetRegValue("LogToRegistry28", false), 
+			GetRegValue("LogToRegistry29", false), 
+			GetRegValue("LogToRegistry30", false), 
+			GetRegValue("LogToRegistry31", false), 
+			GetRegValue("LogToRegistry32", false), 
+			GetRegValue("LogToRegistry33", false), 
+			GetRegValue("LogToRegistry34", false), 
+			GetRegValue("LogToRegistry35", false), 
+			GetRegValue("LogToRegistry36", false), 
+			GetRegValue("LogToRegistry37", false), 
+			GetRegValue("LogToRegistry38", false), 
+			GetRegValue("LogToRegistry39", false), 
+			GetRegValue("LogToRegistry40", false), 
+			GetRegValue("LogToRegistry41", false), 
+			GetRegValue("LogToRegistry42", false), 
+			GetRegValue("LogToRegistry43", false), 
+			GetRegValue("LogToRegistry44", false), 
+			GetRegValue("LogToRegistry45", false), 
+			GetRegValue("LogToRegistry46", false), 
+			GetRegValue("LogToRegistry47", false), 
+			GetRegValue("LogToRegistry48", false), 
+			GetRegValue("LogToRegistry49", false), 
+			GetRegValue("LogToRegistry50", false), 
+			GetRegValue("LogToRegistry51", false)
+		};
+
+		/// <summary>
+		/// Uses the same layout as LogToRegistry: slot index-1, a registry value named LogToFile
+		/// plus the index, and slot 0 starting as a constant false.
+		/// </summary>
+		public static bool LogToFile(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("logToFile" + index + "="
+					+ logToFile[index-1]);
+			}
+			return logToFile[index-1];
+		}
+		public static void LogToFile(int index, bool value)
+		{
+			logToFile[index-1] = 
+				SetRegValue("LogToFile" + index, value,
+					logToFile[index-1]);
+		}
+		private static bool[] logToFile =
+		{
+			false, 
+			GetRegValue("LogToFile1", false), 
+			GetRegValue("LogToFile2", false), 
+			GetRegValue("LogToFile3", false), 
+			GetRegValue("LogToFile4", false), 
+			GetRegValue("LogToFile5", false), 
+			GetRegValue("LogToFile6", false), 
+			GetRegValue("LogToFile7", false), 
+			GetRegValue("LogToFile8", false), 
+			GetRegValue("LogToFile9", false), 
+			GetRegValue("LogToFile10", false), 
+			GetRegValue("LogToFile11", false), 
+			GetRegValue("LogToFile12", false), 
+			GetRegValue("LogToFile13", false), 
+			GetRegValue("LogToFile14", false), 
+			GetRegValue("LogToFile15", false), 
+			GetRegValue("LogToFile16", false), 
+			GetRegValue("LogToFile17", false), 
+			GetRegValue("LogToFile18", false), 
+			GetRegValue("LogToFile19", false), 
+			GetRegValue("LogToFile20", false), 
+			GetRegValue("LogToFile21", false), 
+			GetRegValue("LogToFile22", false), 
+			GetRegValue("LogToFile23", false), 
+			GetRegValue("LogToFile24", false), 
+			GetRegValue("LogToFile25", false), 
+			GetRegValue("LogToFile26", false), 
+			GetRegValue("LogToFile27", false), 
+			GetRegValue("LogToFile28", false), 
+			GetRegValue("LogToFile29", false), 
+			GetRegValue("LogToFile30", false), 
+			GetRegValue("LogToFile31", false), 
+			GetRegValue("LogToFile32", false), 
+			GetRegValue("LogToFile33", false), 
+			GetRegValue("LogToFile34", false), 
+			GetRegValue("LogToFile35", false), 
+			GetRegValue("LogToFile36", false), 
+			GetRegValue("LogToFile37", false), 
+			GetRegValue("LogToFile38", false), 
+			GetRegValue("LogToFile39", false), 
+			GetRegValue("LogToFile40", false), 
+			GetRegValue("LogToFile41", false), 
+			GetRegValue("LogToFile42", false), 
+			GetRegValue("LogToFile43", false), 
+			GetRegValue("LogToFile44", false), 
+			GetRegValue("LogToFile45", false), 
+			GetRegValue("LogToFile46", false), 
+			GetRegValue("LogToFile47", false), 
+			GetRegValue("LogToFile48", false), 
+			GetRegValue("LogToFile49", false), 
+			GetRegValue("LogToFile50", false), 
+			GetRegValue("LogToFile51", false)
+		};
+
+		/// <summary>
+		/// Unlike the row and stripe accessors, this uses index unchanged, 0 to 51, so the 52 slots
+		/// line up with the 52 EClockInfo numbers. Slot k is loaded from InfoMultiplyk and the
+		/// setter writes InfoMultiply plus index, so memory and registry use the same numbering.
+		/// </summary>
+		public static int InfoMultiply(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("infoMultiply" + index + "="
+					+ infoMultiply[index]);
+			}
+			return infoMultiply[index];
+		}
+		public static void InfoMultiply(int index, int value)
+		{
+			infoMultiply[index] = 
+				SetRegValue("InfoMultiply" + index, value, infoMultiply[index]);
+		}
+		/// <summary>
+		/// Slot 0 has no registry value to load from and starts at 1. Every other slot also falls
+		/// back to 1 when nothing is stored.
+		/// </summary>
+		private static int[] infoMultiply =
+		{
+			1, 
+			GetRegValue("InfoMultiply1", 1), 
+			GetRegValue("InfoMultiply2", 1), 
+			GetRegValue("InfoMultiply3", 1), 
+			GetRegValue("InfoMultiply4", 1), 
+			GetRegValue("InfoMultiply5", 1), 
+			GetRegValue("InfoMultiply6", 1), 
+			GetRegValue("InfoMultiply7", 1), 
+			GetRegValue("InfoMultiply8", 1), 
+			GetRegValue("InfoMultiply9", 1), 
+			GetRegValue("InfoMultiply10", 1), 
+			GetRegValue("InfoMultiply11", 1), 
+			GetRegValue("InfoMultiply12", 1), 
+			GetRegValue("InfoMultiply13", 1), 
+			GetRegValue("InfoMultiply14", 1), 
+			GetRegValue("InfoMultiply15", 1), 
+			GetRegValue("InfoMultiply16", 1), 
+			GetRegValue("InfoMultiply17", 1), 
+			GetRegValue("InfoMultiply18", 1), 
+			GetRegValue("InfoMultiply19", 1), 
+			GetRegValue("InfoMultiply20", 1), 
+			GetRegValue("InfoMultiply21", 1), 
+			GetRegValue("InfoMultiply22", 1), 
+			GetRegValue("InfoMultiply23", 1), 
+			GetRegValue("InfoMultiply24", 1), 
+			GetRegValue("InfoMultiply25", 1), 
+			GetRegValue("InfoMultiply26", 1), 
+			GetRegValue("InfoMultiply27", 1), 
+			GetRegValue("InfoMultiply28", 1), 
+			GetRegValue("InfoMultiply29", 1), 
+			GetRegValue("InfoMultiply30", 1), 
+			GetRegValue("InfoMultiply31", 1), 
+			GetRegValue("InfoMultiply32", 1), 
+			GetRegValue("InfoMultiply33", 1), 
+			GetRegValue("InfoMultiply34", 1), 
+			GetRegValue("InfoMultiply35", 1), 
+			GetRegValue("InfoMultiply36", 1), 
+			GetRegValue("InfoMultiply37", 1), 
+			GetRegValue("InfoMultiply38", 1), 
+			GetRegValue("InfoMultiply39", 1), 
+			GetRegValue("InfoMultiply40", 1), 
+			GetRegValue("InfoMultiply41", 1), 
+			GetRegValue("InfoMultiply42", 1), 
+			GetRegValue("InfoMultiply43", 1), 
+			GetRegValue("InfoMultiply44", 1), 
+			GetRegValue("InfoMultiply45", 1), 
+			GetRegValue("InfoMultiply46", 1), 
+			GetRegValue("InfoMultiply47", 1), 
+			GetRegValue("InfoMultiply48", 1), 
+			GetRegValue("InfoMultiply49", 1), 
+			GetRegValue("InfoMultiply50", 1), 
+			GetRegValue("InfoMultiply51", 1)
+		};
+
+		/// <summary>
+		/// Indexed like InfoMultiply, 0 to 51. The registry name and the debug text both use the
+		/// prefix InfoDivideBy rather than the accessor's name.
+		/// </summary>
+		public static int InfoDivide(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("InfoDivideBy" + index + "="
+					+ infoDivide[index]);
+			}
+			return infoDivide[index];
+		}
+		public static void InfoDivide(int index, int value)
+		{
+			infoDivide[index] = 
+				SetRegValue("InfoDivideBy" + index, value, infoDivide[index]);
+		}
+		/// <summary>
+		/// As with infoMultiply, slot 0 is a fixed starting 1, and slots 1 to 51 fall back to 1.
+		/// </summary>
+		private static int[] infoDivide =
+		{
+			1, 
+			GetRegValue("InfoDivideBy1", 1), 
+			GetRegValue("InfoDivideBy2", 1), 
+			GetRegValue("InfoDivideBy3", 1), 
+			GetRegValue("InfoDivideBy4", 1), 
+			GetRegValue("InfoDivideBy5", 1), 
+			GetRegValue("InfoDivideBy6", 1), 
+			GetRegValue("InfoDivideBy7", 1), 
+			GetRegValue("InfoDivideBy8", 1), 
+			GetRegValue("InfoDivideBy9", 1), 
+			GetRegValue("InfoDivideBy10", 1), 
+			GetRegValue("InfoDivideBy11", 1), 
+			GetRegValue("InfoDivideBy12", 1), 
+			GetRegValue("InfoDivideBy13", 1), 
+			GetRegValue("InfoDivideBy14", 1), 
+			GetRegValue("InfoDivideBy15", 1), 
+			GetRegValue("InfoDivideBy16", 1), 
+			GetRegValue("InfoDivideBy17", 1), 
+			GetRegValue("InfoDivideBy18", 1), 
+			GetRegValue("InfoDivideBy19", 1), 
+			GetRegValue("InfoDivideBy20", 1), 
+			GetRegValue("InfoDivideBy21", 1), 
+			GetRegValue("InfoDivideBy22", 1), 
+			GetRegValue("InfoDivideBy23", 1), 
+			GetRegValue("InfoDivideBy24", 1), 
+			GetRegValue("InfoDivideBy25", 1), 
+			GetRegValue("InfoDivideBy26", 1), 
+			GetRegValue("InfoDivideBy27", 1), 
+			GetRegValue("InfoDivideBy28", 1), 
+			GetRegValue("InfoDivideBy29", 1), 
+			GetRegValue("InfoDivideBy30", 1), 
+			GetRegValue("InfoDivideBy31", 1), 
+			GetRegValue("InfoDivideBy32", 1), 
+			GetRegValue("InfoDivideBy33", 1), 
+			GetRegValue("InfoDivideBy34", 1), 
+			GetRegValue("InfoDivideBy35", 1), 
+			GetRegValue("InfoDivideBy36", 1), 
+			GetRegValue("InfoDivideBy37", 1), 
+			GetRegValue("InfoDivideBy38", 1), 
+			GetRegValue("InfoDivideBy39", 1), 
+			GetRegValue("InfoDivideBy40", 1), 
+			GetRegValue("InfoDivideBy41", 1), 
+			GetRegValue("InfoDivideBy42", 1), 
+			GetRegValue("InfoDivideBy43", 1), 
+			GetRegValue("InfoDivideBy44", 1), 
+			GetRegValue("InfoDivideBy45", 1), 
+			GetRegValue("InfoDivideBy46", 1), 
+			GetRegValue("InfoDivideBy47", 1), 
+			GetRegValue("InfoDivideBy48", 1), 
+			GetRegValue("InfoDivideBy49", 1), 
+			GetRegValue("InfoDivideBy50", 1), 
+			GetRegValue("InfoDivideBy51", 1)
+		};
+
+		/// <summary>
+		/// Every scalar property follows this pattern: a cached field read once at type
+		/// initialization, and a setter that writes the registry and then keeps whatever
+		/// SetRegValue returns. SetRegValue always returns the value passed in, so the cache
+		/// matches the last value set even when no key is open. The getter only logs when
+		/// BCLog.LogDebug is on. The default here is 3.
+		/// </summary>
+		public static int CircularSeconds
+		{
+			set
+			{
+				circularSeconds = SetRegValue("CircularSeconds", value, circularSeconds);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("circularSeconds=" + circularSeconds);
+				}
+				return circularSeconds;
+			}
+		}
+		private static int circularSeconds = GetRegValue("CircularSeconds", 3);
+
+		/// <summary>
+		/// Falls back to 60 when no BatteryPollSeconds value exists.
+		/// </summary>
+		public static int BatteryPollSeconds
+		{
+			set
+			{
+				batteryPollSeconds = SetRegValue("BatteryPollSeconds", value, batteryPollSeconds);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("batteryPollSeconds=" + batteryPollSeconds);
+				}
+				return batteryPollSeconds;
+			}
+		}
+		private static int batteryPollSeconds = GetRegValue("BatteryPollSeconds", 60);
+
+		/// <summary>
+		/// Falls back to 1 when no LogToFileSeconds value exists.
+		/// </summary>
+		public static int LogToFileSeconds
+		{
+			set
+			{
+				logToFileSeconds = SetRegValue("LogToFileSeconds", value, logToFileSeconds);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("logToFileSeconds=" + logToFileSeconds);
+				}
+				return logToFileSeconds;
+			}
+		}
+		private static int logToFileSeconds = GetRegValue("LogToFileSeconds", 1);
+
+		/// <summary>
+		/// Trimmed on set like the other free-text properties, so " name " is stored as "name".
+		/// With nothing stored it is an empty string.
+		/// </summary>
+		public static string TaskBarWindowName
+		{
+			set
+			{
+				taskBarWindowName = SetRegValue("TaskBarWindowName", value.Trim(), taskBarWindowName);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("taskBarWindowName=" + taskBarWindowName);
+				}
+				return taskBarWindowName;
+			}
+		}
+		private static string taskBarWindowName = GetRegValue("TaskBarWindowName", "");
+
+		/// <summary>
+		/// Trimmed on set, and an empty string when nothing is stored.
+		/// </summary>
+		public static string BattClockPressCommand
+		{
+			set
+			{
+				battClockPressCommand = SetRegValue("BattClockPressCommand", value.Trim(), battClockPressCommand);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("battClockPressCommand=" + battClockPressCommand);
+				}
+				return battClockPressCommand;
+			}
+		}
+		private static string battClockPressCommand = GetRegValue("BattClockPressCommand", "");
+
+
+		/// <summary>
+		/// Goes through the bool overloads, which keep the flag in the registry as DWORD 1 or 0.
+		/// That is also how it appears in an export.
+		/// </summary>
+		public static bool DetectBackground
+		{
+			set
+			{
+				detectBackground = SetRegValue("DetectBackground", value, detectBackground);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("detectBackground=" + detectBackground);
+				}
+				return detectBackground;
+			}
+		}
+		private static bool detectBackground = GetRegValue("DetectBackground", false);
+
+		/// <summary>
+		/// The X and Y values fall back to 0 and 24 respectively when nothing is stored.
+		/// </summary>
+		public static int DetectBackgroundX
+		{
+			set
+			{
+				detectBackgroundX = SetRegValue("DetectBackgroundX", value, detectBackgroundX);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("detectBackgroundX=" + detectBackgroundX);
+				}
+				return detectBackgroundX;
+			}
+		}
+		private static int detectBackgroundX = GetRegValue("DetectBackgroundX", 0);
+
+		public static int DetectBackgroundY
+		{
+			set
+			{
+				detectBackgroundY = SetRegValue("DetectBackgroundY", value, detectBackgroundY);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("detectBackgroundY=" + detectBackgroundY);
+				}
+				return detectBackgroundY;
+			}
+		}
+		private static int detectBackgroundY = GetRegValue("DetectBackgroundY", 24);
+
+		/// <summary>
+		/// Falls back to -96 when unset. Values are signed ints, so negative numbers survive the
+		/// registry round trip and the export text, where int.Parse reads "-96" back as -96.
+		/// </summary>
+		public static int ClockX
+		{
+			set
+			{
+				clockX = SetRegValue("ClockX", value, clockX);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("clockX=" + clockX);
+				}
+				return clockX;
+			}
+		}
+		private static int clockX = GetRegValue("ClockX", -96);
+
+		public static int ClockY
+		{
+			set
+			{
+				clockY = SetRegValue("ClockY", value, clockY);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("clockY=" + clockY);
+				}
+				return clockY;
+			}
+		}
+		private static int clockY = GetRegValue("ClockY", 0);
+
+		/// <summary>
+		/// Width and height both fall back to 48.
+		/// </summary>
+		public static int ClockWidth
+		{
+			set
+			{
+				clockWidth = SetRegValue("ClockWidth", value, clockWidth);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("clockWidth=" + clockWidth);
+				}
+				return clockWidth;
+			}
+		}
+		private static int clockWidth = GetRegValue("ClockWidth", 48);
+
+		public static int ClockHeight
+		{
+			set
+			{
+				clockHeight = SetRegValue("ClockHeight", value, clockHeight);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("clockHeight=" + clockHeight);
+				}
+				return clockHeight;
+			}
+		}
+		private static int clockHeight = GetRegValue("ClockHeight", 48);
+
+		/// <summary>
+		/// Kept under the registry name BattClockInfoRows, with a default of 1. Unlike the other
+		/// getters, this one calls BCLog.Debug without checking BCLog.LogDebug first.
+		/// </summary>
+		public static int Rows
+		{
+			set
+			{
+				rows = SetRegValue("BattClockInfoRows", value, rows);
+			}
+			get
+			{
+				BCLog.Debug("rows=" + rows);
+				return rows;
+			}
+		}
+		private static int rows = GetRegValue("BattClockInfoRows", 1);
+
+		/// <summary>
+		/// Kept under BattClockInfoColumns, with a default of 2.
+		/// </summary>
+		public static int Columns
+		{
+			set
+			{
+				columns = SetRegValue("BattClockInfoColumns", value, columns);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("columns=" + columns);
+				}
+				return columns;
+			}
+		}
+		private static int columns = GetRegValue("BattClockInfoColumns", 2);
+
+		/// <summary>
+		/// This property is read-only and is loaded once from FontsAvailableCount, falling back to
+		/// 0. Nothing in this class writes that value, and a later change to it in the registry is
+		/// not seen here while the process runs.
+		/// </summary>
+		public static int FontsAvailableCount
+		{
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("fontsAvailableCount=" + fontsAvailableCount);
+				}
+				return fontsAvailableCount;
+			}
+		}
+		private static int fontsAvailableCount = GetRegValue("FontsAvailableCount", 0);
+
+		/// <summary>
+		/// Unlike the cached settings, this reads fontsAvailable plus count from the registry on
+		/// every call and falls back to Tahoma. Nothing is cached or written back, so the result
+		/// always reflects the registry's current content.
+		/// </summary>
+		public static string FontsAvailable(int count)
+		{
+			string value = GetRegValue("fontsAvailable" + count, "Tahoma");
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("fontsAvailable" + count + "=" +
+					value);
+			}
+			// not storing in registry...
+			return value;
+		}
+
+		/// <summary>
+		/// Index runs from 1 to 12 and maps to slot index-1. Each size falls back to 16.
+		/// </summary>
+		public static int FontSize(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("fontSize" + index + "=" + fontSize[index-1]);
+			}
+			return fontSize[index-1];
+		}
+		public static void FontSize(int index, int value)
+		{
+			fontSize[index-1] = 
+				SetRegValue("FontSize" + index, value, fontSize[index-1]);
+		}
+		private static int[] fontSize =
+		{
+			GetRegValue("FontSize1",  16), 
+			GetRegValue("FontSize2",  16), 
+			GetRegValue("FontSize3",  16), 
+			GetRegValue("FontSize4",  16), 
+			GetRegValue("FontSize5",  16), 
+			GetRegValue("FontSize6",  16), 
+			GetRegValue("FontSize7",  16), 
+			GetRegValue("FontSize8",  16), 
+			GetRegValue("FontSize9",  16), 
+			GetRegValue("FontSize10", 16), 
+			GetRegValue("FontSize11", 16), 
+			GetRegValue("FontSize12", 16)
+		};
+
+		/// <summary>
+		/// Names are loaded from fontName1 to fontName12 but written as FontName plus index.
+		/// Registry value names are case-insensitive, so both spellings address the same value.
+		/// Unlike the property setters, this one does not trim the name.
+		/// </summary>
+		public static string FontName(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("fontName" + index + "=" + fontName[index-1]);
+			}
+			return fontName[index-1];
+		}
+		public static void FontName(int index, string value)
+		{
+			fontName[index-1] = 
+				SetRegValue("FontName" + index, value, fontName[index-1]);
+		}
+		private static string[] fontName =
+		{
+			GetRegValue("fontName1",  "Tahoma"), 
+			GetRegValue("fontName2",  "Tahoma"), 
+			GetRegValue("fontName3",  "Tahoma"), 
+			GetRegValue("fontName4",  "Tahoma"), 
+			GetRegValue("fontName5",  "Tahoma"), 
+			GetRegValue("fontName6",  "Tahoma"), 
+			GetRegValue("fontName7",  "Tahoma"), 
+			GetRegValue("fontName8",  "Tahoma"), 
+			GetRegValue("fontName9",  "Tahoma"), 
+			GetRegValue("fontName10", "Tahoma"), 
+			GetRegValue("fontName11", "Tahoma"), 
+			GetRegValue("fontName12", "Tahoma")
+		};
+
+		/// <summary>
+		/// Same case-insensitive pairing as FontName: loaded from fontTypeN and written as
+		/// FontTypeN. Each slot falls back to 1.
+		/// </summary>
+		public static int FontType(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("fontType" + index + "=" + fontType[index-1]);
+			}
+			return fontType[index-1];
+		}
+		public static void FontType(int index, int value)
+		{
+			fontType[index-1] = 
+				SetRegValue("FontType" + index, value, fontType[index-1]);
+		}
+		private static int[] fontType =
+		{
+			GetRegValue("fontType1",  1), 
+			GetRegValue("fontType2",  1), 
+			GetRegValue("fontType3",  1), 
+			GetRegValue("fontType4",  1), 
+			GetRegValue("fontType5",  1), 
+			GetRegValue("fontType6",  1), 
+			GetRegValue("fontType7",  1), 
+			GetRegValue("fontType8",  1), 
+			GetRegValue("fontType9",  1), 
+			GetRegValue("fontType10", 1), 
+			GetRegValue("fontType11", 1), 
+			GetRegValue("fontType12", 1)
+		};
+
+		/// <summary>
+		/// Trimmed on set, and an empty string when unset.
+		/// </summary>
+		public static string ClockBackImage
+		{
+			set
+			{
+				clockBackImage = SetRegValue("ClockBackImage", value.Trim(), clockBackImage);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("clockBackImage=" + clockBackImage);
+				}
+				return clockBackImage;
+			}
+		}
+		private static string clockBackImage = GetRegValue("ClockBackImage", "");
+
+		/// <summary>
+		/// The Landscape values mirror the portrait layout values under names ending in Landscape,
+		/// with the same defaults: -96, 0, 48 and 48.
+		/// </summary>
+		public static int ClockXLandscape
+		{
+			set
+			{
+				clockXLandscape = SetRegValue("ClockXLandscape", value, clockXLandscape);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("clockXLandscape=" + clockXLandscape);
+				}
+				return clockXLandscape;
+			}
+		}
+		private static int clockXLandscape = GetRegValue("ClockXLandscape", -96);
+
+		public static int ClockYLandscape
+		{
+			set
+			{
+				clockYLandscape = SetRegValue("ClockYLandscape", value, clockYLandscape);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("clockYLandscape=" + clockYLandscape);
+				}
+				return clockYLandscape;
+			}
+		}
+		private static int clockYLandscape = GetRegValue("ClockYLandscape", 0);
+
+		public static int ClockWidthLandscape
+		{
+			set
+			{
+				clockWidthLandscape = SetRegValue("ClockWidthLandscape", value, clockWidthLandscape);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("clockWidthLandscape=" + clockWidthLandscape);
+				}
+				return clockWidthLandscape;
+			}
+		}
+		private static int clockWidthLandscape = GetRegValue("ClockWidthLandscape", 48);
+
+		public static int ClockHeightLandscape
+		{
+			set
+			{
+				clockHeightLandscape = SetRegValue("ClockHeightLandscape", value, clockHeightLandscape);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("clockHeightLandscape=" + clockHeightLandscape);
+				}
+				return clockHeightLandscape;
+			}
+		}
+		private static int clockHeightLandscape = GetRegValue("ClockHeightLandscape", 48);
+
+		/// <summary>
+		/// Mirrors FontSize: index 1 to 12, slot index-1, and a default of 16, stored under
+		/// FontSizeLandscape plus the index.
+		/// </summary>
+		public static int FontSizeLandscape(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("fontSizeLandscape" + index + "=" + fontSizeLandscape[index-1]);
+			}
+			return fontSizeLandscape[index-1];
+		}
+		public static void FontSizeLandscape(int index, int value)
+		{
+			fontSizeLandscape[index-1] = 
+				SetRegValue("FontSizeLandscape" + index, value, fontSizeLandscape[index-1]);
+		}
+		private static int[] fontSizeLandscape =
+		{
+			GetRegValue("FontSizeLandscape1",  16), 
+			GetRegValue("FontSizeLandscape2",  16), 
+			GetRegValue("FontSizeLandscape3",  16), 
+			GetRegValue("FontSizeLandscape4",  16), 
+			GetRegValue("FontSizeLandscape5",  16), 
+			GetRegValue("FontSizeLandscape6",  16), 
+			GetRegValue("FontSizeLandscape7",  16), 
+			GetRegValue("FontSizeLandscape8",  16), 
+			GetRegValue("FontSizeLandscape9",  16), 
+			GetRegValue("FontSizeLandscape10", 16), 
+			GetRegValue("FontSizeLandscape11", 16), 
+			GetRegValue("FontSizeLandscape12", 16)
+		};
+
+		/// <summary>
+		/// Trimmed on set, and an empty string when unset, like ClockBackImage.
+		/// </summary>
+		public static string ClockBackImageLandscape
+		{
+			set
+			{
+				clockBackImageLandscape = SetRegValue("ClockBackImageLandscape", value.Trim(), clockBackImageLandscape);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("clockBackImageLandscape=" + clockBackImageLandscape);
+				}
+				return clockBackImageLandscape;
+			}
+		}
+		private static string clockBackImageLandscape = GetRegValue("ClockBackImageLandscape", "");
+
+		/// <summary>
+		/// This and the other colour ints below use the layout that GetR, GetG and GetB decode,
+		/// with red in the low byte. The default 0 decodes to (0, 0, 0).
+		/// </summary>
+		public static int ClockBackground
+		{
+			set
+			{
+				clockBackground = SetRegValue("ClockBackground", value, clockBackground);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("clockBackground=" + clockBackground);
+				}
+				return clockBackground;
+			}
+		}
+		private static int clockBackground = GetRegValue("ClockBackground", 0);
+
+		public static int ClockBackgroundRight
+		{
+			set
+			{
+				clockBackgroundRight = SetRegValue("ClockBackgroundRight", value, clockBackgroundRight);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("clockBackgroundRight=" + clockBackgroundRight);
+				}
+				return clockBackgroundRight;
+			}
+		}
+		private static int clockBackgroundRight = GetRegValue("ClockBackgroundRight", 0);
+
+		/// <summary>
+		/// Index runs from 1 to 12. The default 0xffffff decodes to (255, 255, 255) in
+		/// ColorFromArgb.
+		/// </summary>
+		public static int ClockForeground (int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("clockForeground" + index + "=" + clockForeground[index-1]);
+			}
+			return clockForeground[index-1];
+		}
+		public static void ClockForeground (int index, int value)
+		{
+			clockForeground[index-1] = 
+				SetRegValue("ClockForeground" + index, value, clockForeground[index-1]);
+		}
+		private static int[] clockForeground =
+		{
+			GetRegValue("ClockForeground1",  0xffffff), 
+			GetRegValue("ClockForeground2",  0xffffff), 
+			GetRegValue("ClockForeground3",  0xffffff), 
+			GetRegValue("ClockForeground4",  0xffffff), 
+			GetRegValue("ClockForeground5",  0xffffff), 
+			GetRegValue("ClockForeground6",  0xffffff), 
+			GetRegValue("ClockForeground7",  0xffffff), 
+			GetRegValue("ClockForeground8",  0xffffff), 
+			GetRegValue("ClockForeground9",  0xffffff), 
+			GetRegValue("ClockForeground10", 0xffffff), 
+			GetRegValue("ClockForeground11", 0xffffff), 
+			GetRegValue("ClockForeground12", 0xffffff)
+		};
+
+		/// <summary>
+		/// Index runs from 1 to 6 (MAX_REGKEYS) and maps to slot index-1. The text is stored as
+		/// given, without trimming.
+		/// </summary>
+		public static string RegKey (int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("regKey" + index + "=" + regKey[index-1]);
+			}
+			return regKey[index-1];
+		}
+		public static void RegKey (int index, string value)
+		{
+			regKey[index-1] = 
+				SetRegValue("RegKey" + index, value, regKey[index-1]);
+		}
+		private static string[] regKey = 
+		{
+			GetRegValue("RegKey1", ""),
+			GetRegValue("RegKey2", ""),
+			GetRegValue("RegKey3", ""),
+			GetRegValue("RegKey4", ""),
+			GetRegValue("RegKey5", ""),
+			GetRegValue("RegKey6", "")
+		};
+
+		/// <summary>
+		/// This is 0-based like InfoMultiply: index 0 to 51 maps straight to the slot and to the
+		/// value Format plus index, so Format(0) is loaded from Format0.
+		/// </summary>
+		public static string Format (int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("Format" + index + "=" + format[index]);
+			}
+			return format[index];
+		}
+		public static void Format (int index, string value)
+		{
+			format[index] = 
+				SetRegValue("Format" + index, value, format[index]);
+		}
+		private static string[] format = 
+		{
+			GetRegValue("Format0", ""),
+			GetRegValue("Format1", ""),
+			GetRegValue("Format2", ""),
+			GetRegValue("Format3", ""),
+			GetRegValue("Format4", ""),
+			GetRegValue("Format5", ""),
+			GetRegValue("Format6", ""),
+			GetRegValue("Format7", ""),
+			GetRegValue("Format8", ""),
+			GetRegValue("Format9", ""),
+			GetRegValue("Format10", ""),
+			GetRegValue("Format11", ""),
+			GetRegValue("Format12", ""),
+			GetRegValue("Format13", ""),
+			GetRegValue("Format14", ""),
+			GetRegValue("Format15", ""),
+			GetRegValue("Format16", ""),
+			GetRegValue("Format17", ""),
+			GetRegValue("Format18", ""),
+			GetRegValue("Format19", ""),
+			GetRegValue("Format20", ""),
+			GetRegValue("Format21", ""),
+			GetRegValue("Format22", ""),
+			GetRegValue("Format23", ""),
+			GetRegValue("Format24", ""),
+			GetRegValue("Format25", ""),
+			GetRegValue("Format26", ""),
+			GetRegValue("Format27", ""),
+			GetRegValue("Format28", ""),
+			GetRegValue("Format29", ""),
+			GetRegValue("Format30", ""),
+			GetRegValue("Format31", ""),
+			GetRegValue("Format32", ""),
+			GetRegValue("Format33", ""),
+			GetRegValue("Format34", ""),
+			GetRegValue("Format35", ""),
+			GetRegValue("Format36", ""),
+			GetRegValue("Format37", ""),
+			GetRegValue("Format38", ""),
+			GetRegValue("Format39", ""),
+			GetRegValue("Format40", ""),
+			GetRegValue("Format41", ""),
+			GetRegValue("Format42", ""),
+			GetRegValue("Format43", ""),
+			GetRegValue("Format44", ""),
+			GetRegValue("Format45", ""),
+			GetRegValue("Format46", ""),
+			GetRegValue("Format47", ""),
+			GetRegValue("Format48", ""),
+			GetRegValue("Format49", ""),
+			GetRegValue("Format50", ""),
+			GetRegValue("Format51", "")
+		};
+
+		private static string[] formatString =
+		{
+			GetRegValue("FormatString1",  ""), 
+			GetRegValue("FormatString2",  ""), 
+			GetRegValue("FormatString3",  "")
+		};
+
+		/// <summary>
+		/// The registry names put the level second (ThresholdLow) while the backing fields put it
+		/// first (lowThreshold). Export and Import only see the registry names. Low falls back to
+		/// 30 and medium to 60.
+		/// </summary>
+		public static int ThresholdLow
+		{
+			set
+			{
+				lowThreshold = SetRegValue("ThresholdLow", value, lowThreshold);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("lowThreshold=" + lowThreshold);
+				}
+				return lowThreshold;
+			}
+		}
+		private static int lowThreshold = GetRegValue("ThresholdLow", 30);
+
+		public static int ThresholdMedium
+		{
+			set
+			{
+				mediumThreshold = SetRegValue("ThresholdMedium", value, mediumThreshold);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("mediumThreshold=" + mediumThreshold);
+				}
+				return mediumThreshold;
+			}
+		}
+		private static int mediumThreshold = GetRegValue("ThresholdMedium", 60);
+
+		/// <summary>
+		/// These values are kept apart from ThresholdLow and ThresholdMedium and have the same
+		/// defaults, 30 and 60.
+		/// </summary>
+		public static int ThresholdLowMemory
+		{
+			set
+			{
+				lowThresholdMemory = SetRegValue("ThresholdLowMemory", value, lowThresholdMemory);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("lowThresholdMemory=" + lowThresholdMemory);
+				}
+				return lowThresholdMemory;
+			}
+		}
+		private static int lowThresholdMemory = GetRegValue("ThresholdLowMemory", 30);
+
+		public static int ThresholdMediumMemory
+		{
+			set
+			{
+				mediumThresholdMemory = SetRegValue("ThresholdMediumMemory", value, mediumThresholdMemory);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("mediumThresholdMemory=" + mediumThresholdMemory);
+				}
+				return mediumThresholdMemory;
+			}
+		}
+		private static int mediumThresholdMemory = GetRegValue("ThresholdMediumMemory", 60);
+
+		/// <summary>
+		/// All three threshold colours fall back to 0xffffff, so with nothing stored they decode to
+		/// the same colour.
+		/// </summary>
+		public static int ThresholdLowColor
+		{
+			set
+			{
+				lowColor = SetRegValue("ThresholdLowColor", value, lowColor);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("lowColor=" + lowColor);
+				}
+				return lowColor;
+			}
+		}
+		private static int lowColor = GetRegValue("ThresholdLowColor", 0xffffff);
+
+		public static int ThresholdMediumColor
+		{
+			set
+			{
+				mediumColor = SetRegValue("ThresholdMediumColor", value, mediumColor);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("mediumColor=" + mediumColor);
+				}
+				return mediumColor;
+			}
+		}
+		private static int mediumColor = GetRegValue("ThresholdMediumColor", 0xffffff);
+
+		public static int ThresholdHighColor
+		{
+			set
+			{
+				highColor = SetRegValue("ThresholdHighColor", value, highColor);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("highColor=" + highColor);
+				}
+				return highColor;
+			}
+		}
+		private static int highColor = GetRegValue("ThresholdHighColor", 0xffffff);
+
+		/// <summary>
+		/// Stripe accessors take a 1-based index, 1 to 6 (MAX_STRIPES), and put the number in the
+		/// middle of the registry name. For example, StripeInfo(2, 5) writes Stripe2Info = 5 and
+		/// sets slot 1.
+		/// </summary>
+		public static int StripeInfo(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "Info=" + stripeInfo[index-1]);
+			}
+			return stripeInfo[index-1];
+		}
+		public static void StripeInfo(int index, int value)
+		{
+			stripeInfo[index-1] = 
+				SetRegValue("Stripe" + index + "Info", value, stripeInfo[index-1]);
+		}
+		private static int[] stripeInfo =
+		{
+			GetRegValue("Stripe1Info", 0),
+			GetRegValue("Stripe2Info", 0),
+			GetRegValue("Stripe3Info", 0),
+			GetRegValue("Stripe4Info", 0),
+			GetRegValue("Stripe5Info", 0),
+			GetRegValue("Stripe6Info", 0)
+		};
+
+		/// <summary>
+		/// The coordinate arrays X, Y, X2 and Y2 all fall back to 0 for every stripe.
+		/// </summary>
+		public static int StripeX(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "X=" + stripeX[index-1]);
+			}
+			return stripeX[index-1];
+		}
+		public static void StripeX(int index, int value)
+		{
+			stripeX[index-1] = 
+				SetRegValue("Stripe" + index + "X", value, stripeX[index-1]);
+		}
+		private static int[] stripeX =
+		{
+			GetRegValue("Stripe1X", 0),
+			GetRegValue("Stripe2X", 0),
+			GetRegValue("Stripe3X", 0),
+			GetRegValue("Stripe4X", 0),
+			GetRegValue("Stripe5X", 0),
+			GetRegValue("Stripe6X", 0)
+		};
+
+		public static int StripeY(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "Y=" + stripeY[index-1]);
+			}
+			return stripeY[index-1];
+		}
+		public static void StripeY(int index, int value)
+		{
+			stripeY[index-1] = 
+				SetRegValue("Stripe" + index + "Y", value, stripeY[index-1]);
+		}
+		private static int[] stripeY =
+		{
+			GetRegValue("Stripe1Y", 0),
+			GetRegValue("Stripe2Y", 0),
+			GetRegValue("Stripe3Y", 0),
+			GetRegValue("Stripe4Y", 0),
+			GetRegValue("Stripe5Y", 0),
+			GetRegValue("Stripe6Y", 0),
+		};
+
+		public static int StripeX2(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "X2=" + stripeX2[index-1]);
+			}
+			return stripeX2[index-1];
+		}
+		public static void StripeX2(int index, int value)
+		{
+			stripeX2[index-1] = 
+				SetRegValue("Stripe" + index + "X2", value, stripeX2[index-1]);
+		}
+		private static int[] stripeX2 =
+		{
+			GetRegValue("Stripe1X2", 0),
+			GetRegValue("Stripe2X2", 0),
+			GetRegValue("Stripe3X2", 0),
+			GetRegValue("Stripe4X2", 0),
+			GetRegValue("Stripe5X2", 0),
+			GetRegValue("Stripe6X2", 0)
+		};
+
+		public static int StripeY2(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "Y2=" + stripeY2[index-1]);
+			}
+			return stripeY2[index-1];
+		}
+		public static void StripeY2(int index, int value)
+		{
+			stripeY2[index-1] = 
+				SetRegValue("Stripe" + index + "Y2", value, stripeY2[index-1]);
+		}
+		private static int[] stripeY2 =
+		{
+			GetRegValue("Stripe1Y2", 0),
+			GetRegValue("Stripe2Y2", 0),
+			GetRegValue("Stripe3Y2", 0),
+			GetRegValue("Stripe4Y2", 0),
+			GetRegValue("Stripe5Y2", 0),
+			GetRegValue("Stripe6Y2", 0),
+		};
+
+		/// <summary>
+		/// The Solid and Gradient flags are stored as DWORD 1/0 through the bool overloads and
+		/// default to false.
+		/// </summary>
+		public static bool StripeSolid(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "Solid=" + stripeSolid[index-1]);
+			}
+			return stripeSolid[index-1];
+		}
+		public static void StripeSolid(int index, bool value)
+		{
+			stripeSolid[index-1] = 
+				SetRegValue("Stripe" + index + "Solid", value, stripeSolid[index-1]);
+		}
+		private static bool[] stripeSolid =
+		{
+			GetRegValue("Stripe1Solid", false),
+			GetRegValue("Stripe2Solid", false),
+			GetRegValue("Stripe3Solid", false),
+			GetRegValue("Stripe4Solid", false),
+			GetRegValue("Stripe5Solid", false),
+			GetRegValue("Stripe6Solid", false)
+		};
+
+		public static bool StripeGradient(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "Gradient=" + stripeGradient[index-1]);
+			}
+			return stripeGradient[index-1];
+		}
+		public static void StripeGradient(int index, bool value)
+		{
+			stripeGradient[index-1] = 
+				SetRegValue("Stripe" + index + "Gradient", value, stripeGradient[index-1]);
+		}
+		private static bool[] stripeGradient =
+		{
+			GetRegValue("Stripe1Gradient", false),
+			GetRegValue("Stripe2Gradient", false),
+			GetRegValue("Stripe3Gradient", false),
+			GetRegValue("Stripe4Gradient", false),
+			GetRegValue("Stripe5Gradient", false),
+			GetRegValue("Stripe6Gradient", false)
+		};
+
+		/// <summary>
+		/// The back, low, medium and high stripe colours default to 0, which decodes to (0, 0, 0).
+		/// </summary>
+		public static int StripeBackColor(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "BackColor=" + stripeBackColor[index-1]);
+			}
+			return stripeBackColor[index-1];
+		}
+		public static void StripeBackColor(int index, int value)
+		{
+			stripeBackColor[index-1] = 
+				SetRegValue("Stripe" + index + "BackColor", value, stripeBackColor[index-1]);
+		}
+		private static int[] stripeBackColor =
+		{
+			GetRegValue("Stripe1BackColor", 0),
+			GetRegValue("Stripe2BackColor", 0),
+			GetRegValue("Stripe3BackColor", 0),
+			GetRegValue("Stripe4BackColor", 0),
+			GetRegValue("Stripe5BackColor", 0),
+			GetRegValue("Stripe6BackColor", 0),
+		};
+
+		public static int StripeLowColor(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "LowColor=" + stripeLowColor[index-1]);
+			}
+			return stripeLowColor[index-1];
+		}
+		public static void StripeLowColor(int index, int value)
+		{
+			stripeLowColor[index-1] = 
+				SetRegValue("Stripe" + index + "LowColor", value, stripeLowColor[index-1]);
+		}
+		private static int[] stripeLowColor =
+		{
+			GetRegValue("Stripe1LowColor", 0),
+			GetRegValue("Stripe2LowColor", 0),
+			GetRegValue("Stripe3LowColor", 0),
+			GetRegValue("Stripe4LowColor", 0),
+			GetRegValue("Stripe5LowColor", 0),
+			GetRegValue("Stripe6LowColor", 0),
+		};
+
+		public static int StripeMediumColor(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "MediumColor=" + stripeMediumColor[index-1]);
+			}
+			return stripeMediumColor[index-1];
+		}
+		public static void StripeMediumColor(int index, int value)
+		{
+			stripeMediumColor[index-1] = 
+				SetRegValue("Stripe" + index + "MediumColor", value, stripeMediumColor[index-1]);
+		}
+		private static int[] stripeMediumColor =
+		{
+			GetRegValue("Stripe1MediumColor", 0),
+			GetRegValue("Stripe2MediumColor", 0),
+			GetRegValue("Stripe3MediumColor", 0),
+			GetRegValue("Stripe4MediumColor", 0),
+			GetRegValue("Stripe5MediumColor", 0),
+			GetRegValue("Stripe6MediumColor", 0),
+		};
+
+		public static int StripeHighColor(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "HighColor=" + stripeHighColor[index-1]);
+			}
+			return stripeHighColor[index-1];
+		}
+		public static void StripeHighColor(int index, int value)
+		{
+			stripeHighColor[index-1] = 
+				SetRegValue("Stripe" + index + "HighColor", value, stripeHighColor[index-1]);
+		}
+		private static int[] stripeHighColor =
+		{
+			GetRegValue("Stripe1HighColor", 0),
+			GetRegValue("Stripe2HighColor", 0),
+			GetRegValue("Stripe3HighColor", 0),
+			GetRegValue("Stripe4HighColor", 0),
+			GetRegValue("Stripe5HighColor", 0),
+			GetRegValue("Stripe6HighColor", 0),
+		};
+
+		/// <summary>
+		/// The per-stripe Low, Medium and Max values default to 0.
+		/// </summary>
+		public static int StripeLow(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "Low=" + stripeLow[index-1]);
+			}
+			return stripeLow[index-1];
+		}
+		public static void StripeLow(int index, int value)
+		{
+			stripeLow[index-1] = 
+				SetRegValue("Stripe" + index + "Low", value, stripeLow[index-1]);
+		}
+		private static int[] stripeLow =
+		{
+			GetRegValue("Stripe1Low", 0),
+			GetRegValue("Stripe2Low", 0),
+			GetRegValue("Stripe3Low", 0),
+			GetRegValue("Stripe4Low", 0),
+			GetRegValue("Stripe5Low", 0),
+			GetRegValue("Stripe6Low", 0),
+		};
+
+		public static int StripeMedium(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "Medium=" + stripeMedium[index-1]);
+			}
+			return stripeMedium[index-1];
+		}
+		public static void StripeMedium(int index, int value)
+		{
+			stripeMedium[index-1] = 
+				SetRegValue("Stripe" + index + "Medium", value, stripeMedium[index-1]);
+		}
+		private static int[] stripeMedium =
+		{
+			GetRegValue("Stripe1Medium", 0),
+			GetRegValue("Stripe2Medium", 0),
+			GetRegValue("Stripe3Medium", 0),
+			GetRegValue("Stripe4Medium", 0),
+			GetRegValue("Stripe5Medium", 0),
+			GetRegValue("Stripe6Medium", 0),
+		};
+
+		public static int StripeMax(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "Max=" + stripeMax[index-1]);
+			}
+			return stripeMax[index-1];
+		}
+		public static void StripeMax(int index, int value)
+		{
+			stripeMax[index-1] = 
+				SetRegValue("Stripe" + index + "Max", value, stripeMax[index-1]);
+		}
+		private static int[] stripeMax =
+		{
+			GetRegValue("Stripe1Max", 0),
+			GetRegValue("Stripe2Max", 0),
+			GetRegValue("Stripe3Max", 0),
+			GetRegValue("Stripe4Max", 0),
+			GetRegValue("Stripe5Max", 0),
+			GetRegValue("Stripe6Max", 0),
+		};
+
+		/// <summary>
+		/// Unlike the string properties, stripe window names are stored as given, without trimming.
+		/// They default to an empty string.
+		/// </summary>
+		public static string StripeWindow(int index)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("stripe" + index + "Window=" + stripeWindow[index-1]);
+			}
+			return stripeWindow[index-1];
+		}
+		public static void StripeWindow(int index, string value)
+		{
+			stripeWindow[index-1] = 
+				SetRegValue("Stripe" + index + "Window", value, stripeWindow[index-1]);
+		}
+		private static string[] stripeWindow =
+		{
+			GetRegValue("Stripe1Window", ""),
+			GetRegValue("Stripe2Window", ""),
+			GetRegValue("Stripe3Window", ""),
+			GetRegValue("Stripe4Window", ""),
+			GetRegValue("Stripe5Window", ""),
+			GetRegValue("Stripe6Window", ""),
+		};
+
+		/// <summary>
+		/// This initializer runs after the one on the logdebug field and puts the flag back to
+		/// false. The next LogDebug read therefore loads the LogDebug value from the registry once
+		/// more.
+		/// </summary>
+		private static bool logDebugInitialized = false;
+		/// <summary>
+		/// The lazy load goes through the setter, so a first read also writes the value back to the
+		/// registry and copies it into BCLog.LogDebug. That is the flag every debug check in this
+		/// class tests.
+		/// </summary>
+		public static bool LogDebug
+		{
+			get
+			{
+				if (!logDebugInitialized)
+				{
+					logDebugInitialized = true;
+					LogDebug = GetRegValue("LogDebug", logdebug);
+				}
+				return logdebug;
+			}
+			set
+			{
+				logdebug = SetRegValue("LogDebug", value, logdebug);
+				BCLog.LogDebug = logdebug;
+			}
+		}
+
+		/// <summary>
+		/// GetBCPicker.
+		/// </summary>
+		/// <returns>BCPicker object.</returns>
+		private static BCPicker bcPicker = null;
+		/// <summary>
+		/// Creates one BCPicker on first call and hands the same instance to every later caller.
+		/// </summary>
+		public static BCPicker GetBCPicker()
+		{
+			if (bcPicker == null)
+			{
+				bcPicker = new BCPicker();
+			}
+			return bcPicker;
+		}
+
+		/// <summary>
+		/// Moves one step toward the end of texts, stopping at the last entry, shows that text and
+		/// writes the new position back into selectedIndices[index]. This lets one array hold a
+		/// position per field. For example, with three texts, position 2 stays at 2 and position 0
+		/// becomes 1. The stored position must already lie inside texts.
+		/// </summary>
+		public static void selectUp (
+			int[] selectedIndices,
+			int index,
+			string [] texts,
+			TextBox textBox)
+		{
+			int selectedIndex = selectedIndices[index];
+			int selections = texts.Length;
+			int newIndex = selectedIndex+1 < selections ? selectedIndex+1 : selectedIndex;
+			textBox.Text = texts[newIndex];
+			selectedIndices[index] = newIndex;
+		}
+		/// <summary>
+		/// Moves one step toward the start and stops at 0. For example, position 0 stays at 0 and
+		/// still rewrites the text box with texts[0].
+		/// </summary>
+		public static void selectDown(
+			int[] selectedIndices,
+			int index,
+			string [] texts,
+			TextBox textBox)
+		{
+			int selectedIndex = selectedIndices[index];
+			int newIndex = selectedIndex > 0 ? selectedIndex-1 : selectedIndex;
+			textBox.Text = texts[newIndex];
+			selectedIndices[index] = newIndex;
+		}
+		/// <summary>
+		/// Same stepping as the TextBox overload, applied to a SmartTextBox.
+		/// </summary>
+		public static void selectUp (
+			int[] selectedIndices,
+			int index,
+			string [] texts,
+			SmartTextBox textBox)
+		{
+			int selectedIndex = selectedIndices[index];
+			int selections = texts.Length;
+			int newIndex = selectedIndex+1 < selections ? selectedIndex+1 : selectedIndex;
+			textBox.Text = texts[newIndex];
+			selectedIndices[index] = newIndex;
+		}
+		/// <summary>
+		/// Same clamped backward step as the TextBox overload, applied to a SmartTextBox.
+		/// </summary>
+		public static void selectDown(
+			int[] selectedIndices,
+			int index,
+			string [] texts,
+			SmartTextBox textBox)
+		{
+			int selectedIndex = selectedIndices[index];
+			int newIndex = selectedIndex > 0 ? selectedIndex-1 : selectedIndex;
+			textBox.Text = texts[newIndex];
+			selectedIndices[index] = newIndex;
+		}
+
+		/// <summary>
+		/// Increments the number before the first comma and keeps the rest of the label. For
+		/// example, "16, portrait" splits into "16" and ", portrait" and becomes "17, portrait".
+		/// Text without a comma is treated as all number.
+		/// </summary>
+		public static void numericUp(SmartButton numericUpDown)
+		{
+			string value = numericUpDown.Text;
+			string rest = "";
+			// split numeric part and the rest (", portrait")
+			int index = value.IndexOf(",");
+			if (index >= 0)
+			{
+				rest = value.Substring(index);
+				value = value.Substring(0, index);
+			}
+			// int.Parse throws FormatException on non-numeric text, and nothing here catches it.
+			// There is no upper limit on the increment.
+			int number = int.Parse(value);
+			number++;
+			numericUpDown.Text = number.ToString() + rest;
+		}
+		public static void numericDown(SmartButton numericUpDown)
+		{
+			string value = numericUpDown.Text;
+			string rest = "";
+			// split numeric part and the rest (", portrait")
+			int index = value.IndexOf(",");
+			if (index >= 0)
+			{
+				rest = value.Substring(index);
+				value = value.Substring(0, index);
+			}
+			int number = int.Parse(value);
+			// The lower bound is 1: "1, portrait" stays unchanged, while "2, portrait" becomes "1,
+			// portrait".
+			if (number > 1)
+			{
+				number--;
+				numericUpDown.Text = number.ToString() + rest;
+			}
+		}
+
+		/// <summary>
+		/// Int2String.
+		/// </summary>
+		/// <param name="number"></param>
+		/// <returns>A string for number.</returns>
+		public static string Int2String(int number)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("Int2String: [" + number + "]");
+			}
+			// Stays empty only if ToString throws. Otherwise the result is the plain decimal text,
+			// for example 48 gives "48".
+			string returnValue = "";
+			try
+			{
+				returnValue = number.ToString();
+			}
+			catch (Exception exc)
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("Exception: " + exc.Message + " of " + number);
+				}
+			}
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("Result: [" + returnValue + "]");
+			}
+			return returnValue;
+		}
+
+		/// <summary>
+		/// String2Int.
+		/// </summary>
+		/// <param name="text"></param>
+		/// <returns>A int for text.</returns>
+		public static int String2Int(string text)
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("String2Int: [" + text + "]");
+			}
+			// Any parse failure (null, empty, non-digits, or a number outside the int range such
+			// as "99999999999") is logged and leaves 0. As a result, "abc" and "0" both return 0.
+			int returnValue = 0;
+			try
+			{
+				returnValue = Int32.Parse(text);
+			}
+			catch (Exception exc)
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("Exception: " + exc.Message + " of " + text);
+				}
+			}
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("Result: [" + returnValue + "]");
+			}
+			return returnValue;
+		}
+
+		/// <summary>
+		/// GetR.
+		/// </summary>
+		/// <param name="color"></param>
+		/// <returns>color r (red) component.</returns>
+		public static int GetR(int color)
+		{
+			// Colours are packed with red in bits 0-7, green in bits 8-15 and blue in bits 16-23,
+			// the Win32 COLORREF order. For 0x0080FF, GetR gives 0xFF, which is 255.
+			int r = color & 0xff;
+			return r;
+		}
+
+		/// <summary>
+		/// GetG.
+		/// </summary>
+		/// <param name="color"></param>
+		/// <returns>color g (green) component.</returns>
+		public static int GetG(int color)
+		{
+			// Continuing the example, (0x0080FF & 0xFF00) >> 8 gives 0x80, which is 128.
+			int g = (color & 0xff00) >> 8;
+			return g;
+		}
+
+		/// <summary>
+		/// GetB.
+		/// </summary>
+		/// <param name="color"></param>
+		/// <returns>color b (blue) component.</returns>
+		public static int GetB(int color)
+		{
+			// The mask is positive, so even a negative int gives 0 to 255: -1 yields 255. For
+			// 0x0080FF the result is 0.
+			int b = (color & 0xff0000) >> 16;
+			return b;
+		}
+
+		/// <summary>
+		/// ColorFromArGb.
+		/// </summary>
+		/// <param name="color"></param>
+		/// <returns>Color for the int value.</returns>
+		public static Color ColorFromArgb(int color)
+		{
+			// Bits 24-31 are ignored, and Color.FromArgb(r, g, b) makes the colour fully opaque.
+			// For example, 0x0080FF becomes (255, 128, 0).
+			return Color.FromArgb(BCSettings.GetR(color),
+				BCSettings.GetG(color), BCSettings.GetB(color));
+		}
+
+		/// <summary>
+		/// AutoSave.
+		/// </summary>
+		public static void AutoSave()
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("AutoSave");
+			}
+
+			// Any number of setter calls since the last AutoSave collapse into one notification.
+			// The flag is cleared only after ActionSettingsChanged returns.
+			if (settingsChanged)
+			{
+				BCActions.ActionSettingsChanged();
+				settingsChanged = false;
+			}
+		}
+
+		/// <summary>
+		/// Reset all settings.
+		/// </summary>
+		public static void Reset()
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("Reset");
+			}
+
+			// Deletes every value under the key, not only those this class reads. The cached
+			// fields keep their in-memory values, since nothing here reloads them.
+			string[] valueNames = lockSettingsKey.GetValueNames();
+			for (int i=0; i < valueNames.Length; i++)
+			{
+				// delete settings
+				lockSettingsKey.DeleteValue(valueNames[i]);
+			}
+
+			// Notifies directly instead of going through settingsChanged, which keeps whatever
+			// value it had.
+			BCActions.ActionSettingsChanged();
+		}
+
+		/// <summary>
+		/// Export all settings to BattClock.reg.txt in directory of
+		/// the executable.
+		/// </summary>
+		public static void Export()
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("Export");
+			}
+
+			// The export file sits next to the running executable, in the directory taken from the
+			// assembly's CodeBase.
+			string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().
+				GetName().CodeBase);
+			string filename = path + "\\BattClock.reg.txt";
+			try
+			{
+				using (StreamWriter sw = new StreamWriter(filename))
+				{
+					string[] valueNames = lockSettingsKey.GetValueNames();
+					// Sorting only changes the order in the file. Import stores each line by name,
+					// so order does not matter on the way back.
+					Array.Sort(valueNames); // for easy viewing
+					for (int i=0; i < valueNames.Length; i++)
+					{
+						string valueName = valueNames[i];
+						object theValue = lockSettingsKey.GetValue(valueName);
+						// Strings are written as name = "text", and everything else, such as DWORD
+						// ints and the 1/0 booleans, as name = value. For example, ClockX = -96
+						// and TaskBarWindowName = "abc". Import tells the two kinds apart by the
+						// trailing quote.
+						string equalsSign = " = ";
+						if (theValue is String)
+						{
+							equalsSign = " = \"";
+						}
+						string line = valueName + equalsSign + theValue;
+						if (theValue is String)
+						{
+							line += "\""; // add closing "
+						}
+						if (BCLog.LogDebug)
+						{
+							BCLog.Debug(line);
+						}
+						sw.WriteLine(line);
+					}
+				}
+				// show info message on where file is stored
+				BCActions.Error(">" + filename);
+			}
+			catch (Exception exc)
+			{
+				// Any failure, including creating the file or reading the key, ends the export and
+				// is shown through BCActions.Error. Lines already written stay in the file.
+				BCActions.Error("Export failed: " + exc);
+			}
+		}
+
+		/// <summary>
+		/// Import from BattClock.reg.txt in directory of the executable.
+		/// </summary>
+		/// <returns>true if successful.</returns>
+		public static bool Import()
+		{
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("Import");
+			}
+
+			// Reads from the same directory and file name that Export writes to.
+			string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().
+				GetName().CodeBase);
+			try
+			{
+				string filename = path + "\\BattClock.reg.txt";
+				// A missing file reports its expected path with a "?" prefix and returns false
+				// without touching the registry.
+				if (!File.Exists(filename))
+				{
+					// show info message on where file should be stored
+					BCActions.Error("? " + filename);
+					return false;
+				}
+				using (StreamReader sr = new StreamReader(filename))
+				{
+					String line;
+					// Each line is parsed inside its own try, so one bad line is skipped without
+					// stopping the rest.
+					while ((line = sr.ReadLine()) != null)
+					{
+						try
+						{
+							line = line.Trim();
+							// Splits at the first '=', so a string value may itself contain '='.
+							// Lines without '=', or starting with it (index 0), are skipped.
+							int index = line.IndexOf('=');
+							if (index > 0)
+							{
+								string name = line.Substring(0, index);
+								string val = "";
+								// For a line such as "Name =", nothing follows the sign, so val
+								// stays empty. int.Parse then throws and the line is skipped.
+								if (index+1 < line.Length)
+								{
+									val = line.Substring(index+1);
+								}
+								name = name.Trim();
+								val  = val.Trim();
+								object obj = null;
+								// Only the last character is tested. When it is a quote, the first
+								// and last characters are dropped, so "abc" in quotes becomes abc.
+								// Anything else must parse as an int and is stored as a DWORD.
+								if (val.EndsWith("\""))
+								{
+									obj = val.Substring(1, val.Length-2);
+								}
+								else
+								{
+									obj = int.Parse(val);
+								}
+								if (BCLog.LogDebug)
+								{
+									BCLog.Debug(obj + " = " + obj);
+								}
+								// just store into registry
+								lockSettingsKey.SetValue(name, obj);						
+							}
+						}
+						catch (Exception exc)
+						{
+							if (BCLog.LogDebug)
+							{
+								BCLog.Debug("Exception: " + exc);
+							}
+						}
+					}
+				}
+				// Called once after the whole file, even when some lines were skipped. Only
+				// registry values change; the cached fields keep their old values.
+				BCActions.ActionSettingsChanged();
+
+				// show info message on where file was fetched
+				BCActions.Error("<" + filename);
+				
+				return true;
+			}
+			catch (Exception exc)
+			{
+				BCActions.Error("Error in Import: " + exc);
+			}
+			// Reached only when the outer try fails, for example if opening or reading the file
+			// throws, after reporting the exception.
+			return false;
+		}
+
+		/// <summary>
+		/// Set an boolean value in registry
+		/// </summary>
+		/// <param name="name">Name of the value to set.</param>
+		/// <param name="value">Value to set.</param>
+		/// <param name="currenValue">currenValue</param>
+		/// <returns>value value</returns>
+		private static bool SetRegValue(string name, bool value, bool currentValue)
+		{
+			// The registry is written on every call, changed or not, but only a real change raises
+			// settingsChanged for AutoSave.
+			if (value != currentValue)
+			{
+				settingsChanged = true;
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("BCSettings.SetRegValue(" + name + 
+						", " + value + ")");
+				}
+			}
+			// code for no lock
+			if (lockSettingsKey == null)
+			{
+				// With no key open the in-memory copy still changes, but nothing is stored.
+				return value;
+			}
+
+			// Booleans are stored as DWORD 1 or 0, which is the form GetRegValue(bool) casts back
+			// and Export writes as "= 1" or "= 0".
+			lockSettingsKey.SetValue(name, value ? 1 : 0);
+			return value;
+		}
+
+		/// <summary>
+		/// Set an int value in registry
+		/// </summary>
+		/// <param name="name">Name of the value to set.</param>
+		/// <param name="value">Value to set.</param>
+		/// <param name="currenValue">currenValue</param>
+		/// <returns>value value</returns>
+		private static int SetRegValue(string name, int value, int currentValue)
+		{
+			// Same write-always, flag-on-change rule as the bool overload. The int is stored as a
+			// DWORD.
+			if (value != currentValue)
+			{
+				settingsChanged = true;
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("BCSettings.SetRegValue(" + name + 
+						", " + value + ")");
+				}
+			}
+			// code for no lock
+			if (lockSettingsKey == null)
+			{
+				return value;
+			}
+
+			lockSettingsKey.SetValue(name, value);
+			return value;
+		}
+
+
+		/// <summary>
+		/// Set a string value in registry
+		/// </summary>
+		/// <param name="name">Name of the value to set.</param>
+		/// <param name="value">Value to set.</param>
+		/// <param name="currenValue">currenValue</param>
+		/// <returns>value value</returns>
+		private static string SetRegValue(string name, string value, string currentValue)
+		{
+			// A null value always counts as a change. Otherwise String.Equals compares ordinally
+			// and case-sensitively, so changing only the case also raises settingsChanged.
+			if (value == null || !value.Equals(currentValue))
+			{
+				settingsChanged = true;
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("BCSettings.SetRegValue(" + name + 
+						", " + value + ")");
+				}
+			}
+			// code for no lock
+			if (lockSettingsKey == null)
+			{
+				return value;
+			}
+
+			lockSettingsKey.SetValue(name, value);
+			return value;
+		}
+
+		/// <summary>
+		/// Get a boolean registry value
+		/// </summary>
+		/// <param name="name">Name of the value.</param>
+		/// <param name="value">Default value if the name is not found in the registry.</param>
+		/// <returns>The boolean registry value or the default value if not found.</returns>
+		private static bool GetRegValue(string name, bool value)
+		{
+			// code for no lock
+			if (lockSettingsKey == null)
+			{
+				// OpenSubKey gives null when the key does not exist, so without it every read
+				// returns its default.
+				return value;
+			}
+				
+			// The fallback is turned into 1/0 so that stored and default values both come back as
+			// an int. Any non-zero DWORD, for example 2, reads as true.
+			object currentValue = lockSettingsKey.GetValue(name, value ? 1 : 0);
+			value = (((int) currentValue) == 0) ? false : true;
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("BCSettings.GetRegValue(" + name + 
+					", " + value + ")");
+			}
+
+			return value;
+		}
+
+		/// <summary>
+		/// Get an int registry value
+		/// </summary>
+		/// <param name="name">Name of the value.</param>
+		/// <param name="value">Default value if the name is not found in the registry.</param>
+		/// <returns>The int registry value or the default value if not found.</returns>
+		private static int GetRegValue(string name, int value)
+		{
+			// code for no lock
+			if (lockSettingsKey == null)
+			{
+				return value;
+			}
+
+			// GetValue returns the stored object, or the fallback when the name is absent. The
+			// cast expects a DWORD, which is what SetRegValue and Import write for numbers.
+			value = (int) lockSettingsKey.GetValue(name, value);
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("BCSettings.GetRegValue(" + name + 
+					", " + value + ")");
+			}
+			return value;
+		}
+
+		/// <summary>
+		/// Get a string registry value
+		/// </summary>
+		/// <param name="name">Name of the value.</param>
+		/// <param name="value">Default value if the name is not found in the registry.</param>
+		/// <returns>The string registry value or the default value if not found.</returns>
+		private static string GetRegValue(string name, string value)
+		{
+			// code for no lock
+			if (lockSettingsKey == null)
+			{
+				return value;
+			}
+
+			// The fallback comes back when the name is missing. That is where the empty-string and
+			// Tahoma defaults above come from.
+			value = (string) lockSettingsKey.GetValue(name, value);
+			if (BCLog.LogDebug)
+			{
+				BCLog.Debug("BCSettings.GetRegValue(" + name + 
+					", " + value + ")");
+			}
+			return value;
+		}
+	}
+}
