@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Concurrent;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BattConfig.Tests
+{
+    /// <summary>
+    /// Runs test code on one thread that owns every form, as the program's own thread does, and
+    /// reaches the pages' private controls.
+    /// </summary>
+    static class Ui
+    {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            Thread thread = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action action)
+        {
+            Exception error = null;
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            work.Add(() =>
+            {
+                try { action(); }
+                catch (Exception e) { error = e; }
+                finally { done.Set(); }
+            });
+            if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("the UI thread did not finish");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>
+        /// Acts on the first visible form of type T once it shows, from within its modal loop.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is T && form.Visible)
+                    {
+                        timer.Stop();
+                        act((T)form);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            Type type = owner as Type ?? owner.GetType();
+            FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            return (T)field.GetValue(owner is Type ? null : owner);
+        }
+
+        /// <summary>
+        /// A tap: the mouse goes down and up on the control, which raises its Click.
+        /// </summary>
+        public static void Click(Control control)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int msg in new[] { 0x0201, 0x0202 })
+            {
+                Message m = Message.Create(control.Handle, msg, (IntPtr)1, (IntPtr)((5 << 16) | 5));
+                wndProc.Invoke(control, new object[] { m });
+            }
+        }
+
+        public static void Click(object owner, string name)
+        {
+            object item = Get<object>(owner, name);
+            if (item is MenuItem) ((MenuItem)item).PerformClick();
+            else Click((Control)item);
+        }
+    }
+}
