@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Reflection;
 
-using VelvoTec.BattConfig;
 
 namespace BattConfig
 {
@@ -104,7 +103,7 @@ namespace BattConfig
         public static bool CheckLocalizationResources()
         {
             bool nonEnglish = false;
-            string path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             string nl = path + @"\BattConfig.resources.dll_nl";
             if (File.Exists(nl))
             {
