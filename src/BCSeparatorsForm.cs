@@ -122,11 +122,11 @@ namespace BattConfig {
 
       index = domainUpDownRowSelectedIndex[1];
       if (index == 0) {
-        textBox2.Text = BCSettings.RegKey1;
+        textBox2.Text = BCSettings.RegKey(1);
       } else if (index == 1) {
-        textBox2.Text = BCSettings.RegKey2;
+        textBox2.Text = BCSettings.RegKey(2);
       } else if (index == 2) {
-        textBox2.Text = BCSettings.RegKey3;
+        textBox2.Text = BCSettings.RegKey(3);
       } else if (index == 3) {
         textBox2.Text = BCSettings.FormatString1;
       } else if (index == 4) {
@@ -191,11 +191,11 @@ namespace BattConfig {
 
         index = domainUpDownRowSelectedIndex[1];
         if (index == 0) {
-          BCSettings.RegKey1 = textBox2.Text;
+          BCSettings.RegKey(1, textBox2.Text);
         } else if (index == 1) {
-          BCSettings.RegKey2 = textBox2.Text;
+          BCSettings.RegKey(2, textBox2.Text);
         } else if (index == 2) {
-          BCSettings.RegKey3 = textBox2.Text;
+          BCSettings.RegKey(3, textBox2.Text);
         } else if (index == 3) {
           BCSettings.FormatString1 = textBox2.Text;
         } else if (index == 4) {

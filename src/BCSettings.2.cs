@@ -8,7 +8,13 @@ using Microsoft.Win32;
 using SmartControl;
 
 namespace BattConfig {
-public static class BCSettings {
+public static partial class BCSettings {
+    /// <summary>
+    /// Members number 0 to 80 in declaration order, 81 in all, which is MAX_ENUM and the length
+    /// of the per-kind arrays infoMultiply, infoDivide, format, logToRegistry and logToFile.
+    /// Settings such as BattClockInfo store these numbers as plain ints, so inserting or
+    /// reordering a member changes what every stored number refers to.
+    /// </summary>
     public enum EClockInfo
     {
         CLOCKINFO_EMPTY
@@ -95,9 +101,7 @@ public static class BCSettings {
     };
 
     public const int MAX_ENUM = (int) EClockInfo.CLOCKINFO_GPRS_BASE_STATIONID + 1;
-    public const int MAX_INFO_ROWS = 12;
     public const int MAX_REGKEYS = 12;
-    public const int MAX_STRIPES = 6;
     public const int MAX_AREAS = 6;
 
     public static readonly int Black = 0;
@@ -108,21 +112,8 @@ public static class BCSettings {
     public static readonly int TextColor = RGB(SystemColors.ActiveCaptionText.R, SystemColors.ActiveCaptionText.G, SystemColors.ActiveCaptionText.B);
 
     private static RegistryKey statusSettingsKey;
-    private static RegistryKey lockSettingsKey;
-    private static bool settingsChanged;
-    private static bool logdebug;
 
-    private static string battClockVersion;
-    private static int[] battClockInfo;
-    private static string taskBarWindowName;
     private static bool monitorWithScreenOff;
-    private static bool detectBackground;
-    private static int detectBackgroundX;
-    private static int detectBackgroundY;
-    private static string clockBackImage;
-    private static string clockBackImageLandscape;
-    private static int clockBackground;
-    private static int clockBackgroundRight;
     private static string[] format;
     private static string[] regKey;
     private static string[] battClockPressCommand;
@@ -141,10 +132,6 @@ public static class BCSettings {
     private static bool[] logToFile;
     private static int[] infoMultiply;
     private static int[] infoDivide;
-    private static int[] fontSize;
-    private static string[] fontName;
-    private static int[] fontType;
-    private static int[] fontSizeLandscape;
     private static string[] soundLow;
     private static string[] soundMedium;     
     private static string[] soundHigh;     
@@ -162,41 +149,12 @@ public static class BCSettings {
     private static int[] colorHigh;     
     private static int[] colorLowValue;  
     private static int[] colorHighValue;
-    private static int[] stripeInfo;
-    private static int[] stripeX;
-    private static int[] stripeY;
-    private static int[] stripeX2;
-    private static int[] stripeY2;
-    private static bool[] stripeSolid;
-    private static bool[] stripeGradient;
-    private static int[] stripeBackColor;
-    private static int[] stripeLowColor;
-    private static int[] stripeMediumColor;
-    private static int[] stripeHighColor;
-    private static int[] stripeLow;
-    private static int[] stripeMedium;
-    private static int[] stripeMax;
-    private static string[] stripeWindow;
     private static int fontsAvailableCount;
-    private static bool logDebugInitialized;
 
     static BCSettings() {
         // set default values
         statusSettingsKey = Registry.CurrentUser.CreateSubKey(@"Software\VelvoTec\Status");
-        lockSettingsKey = Registry.CurrentUser.CreateSubKey(@"Software\VelvoTec\BattClock3");
-        settingsChanged = false;
-        logdebug = LogDebug;
-        battClockVersion = GetRegValue("BattClockVersion", "");
-        battClockInfo = new int[MAX_INFO_ROWS];
-        taskBarWindowName = GetRegValue("TaskBarWindowName", "", true);
         monitorWithScreenOff = GetRegValue("MonitorWithScreenOff", true, true);
-        detectBackground = GetRegValue("DetectBackground", false, true);
-        detectBackgroundX = GetRegValue("DetectBackgroundX", 0, true);
-        detectBackgroundY = 48 / 2;
-        clockBackImage = GetRegValue("ClockBackImage", "", true);
-        clockBackImageLandscape = GetRegValue("ClockBackImageLandscape", "", true);
-        clockBackground = GetRegValue("ClockBackground", Black);
-        clockBackgroundRight = GetRegValue("ClockBackgroundRight", clockBackground, true);
         format = new string[MAX_ENUM] {
             "%d~"
             , "%02d:%02d"
@@ -311,10 +269,6 @@ public static class BCSettings {
         logToFile = new bool[MAX_ENUM];
         infoMultiply = new int[MAX_ENUM];
         infoDivide = new int[MAX_ENUM];
-        fontSize = new int[MAX_INFO_ROWS];
-        fontName = new string[MAX_INFO_ROWS];
-        fontType = new int[MAX_INFO_ROWS];
-        fontSizeLandscape = new int[MAX_INFO_ROWS];
         soundLow = new string[MAX_ENUM];
         soundMedium = new string[MAX_ENUM];     
         soundHigh = new string[MAX_ENUM];     
@@ -332,53 +286,24 @@ public static class BCSettings {
         colorHigh = new int[MAX_ENUM];     
         colorLowValue = new int[MAX_ENUM];  
         colorHighValue = new int[MAX_ENUM];
-        stripeInfo = new int[MAX_STRIPES];
-        stripeX = new int[MAX_STRIPES];
-        stripeY = new int[MAX_STRIPES];
-        stripeX2 = new int[MAX_STRIPES];
-        stripeY2 = new int[MAX_STRIPES];
-        stripeSolid = new bool[MAX_STRIPES];
-        stripeGradient = new bool[MAX_STRIPES];
-        stripeBackColor = new int[MAX_STRIPES];
-        stripeLowColor = new int[MAX_STRIPES];
-        stripeMediumColor = new int[MAX_STRIPES];
-        stripeHighColor = new int[MAX_STRIPES];
-        stripeLow = new int[MAX_STRIPES];
-        stripeMedium = new int[MAX_STRIPES];
-        stripeMax = new int[MAX_STRIPES];
-        stripeWindow = new string[MAX_STRIPES];
         fontsAvailableCount = GetRegValue("FontsAvailableCount", 0, statusSettingsKey, false);
-        logDebugInitialized = false;
 
         // set properties for current known screen settings
         // default is VGA portrait (or square)
         int height = 48;
-        int defaultFontSize = 16;
         int screenHeight  = Screen.PrimaryScreen.Bounds.Height;
         int screenWidth  = Screen.PrimaryScreen.Bounds.Width;
         if (screenWidth <= 320)
         {
             height = 43; // portrait WMQVGA 320
-            defaultFontSize = 10;
             if (screenHeight <= 320)
             {
                 height = 32; // landscape WMQVGA 320
-                defaultFontSize = 10;
             }
         }
         if (screenWidth <= 240)
         {
             height = 24; // QVGA 240
-            defaultFontSize = 8;
-        }
-        detectBackgroundY = GetRegValue("DetectBackgroundY", height / 2, true);
-
-        for (int i = 1; i <= MAX_INFO_ROWS; i++)
-        {
-            string key = "BattClockInfo" + i;
-            battClockInfo[i - 1] = GetRegValue(key, (i == 1) ? (int) EClockInfo.CLOCKINFO_24HH_MM
-                                                               : (i == 2) ? (int) EClockInfo.CLOCKINFO_BATT
-                                                                          : (int) EClockInfo.CLOCKINFO_EMPTY, true);
         }
 
         for (int i = 1; i <= MAX_REGKEYS; i++)
@@ -439,17 +364,6 @@ public static class BCSettings {
             }
         }
 
-        for (int i = 1; i <= MAX_INFO_ROWS; i++)
-        {
-            string key = "FontSize" + i;
-            fontSize[i - 1] = GetRegValue(key, defaultFontSize, true);
-            key = "FontName" + i;
-            fontName[i - 1] = GetRegValue(key, "Tahoma", true);
-            key = "FontType" + i;
-            fontType[i - 1] = GetRegValue(key, 1, true);
-            key = "FontSizeLandscape" + i;
-            fontSizeLandscape[i - 1] = GetRegValue(key, defaultFontSize, true);
-        }
         for (int i = 0; i < MAX_ENUM; i++)
         {
             string key = "SoundLow" + i;
@@ -488,23 +402,7 @@ public static class BCSettings {
 
         for (int i = 1; i <= MAX_STRIPES; i++)
         {
-            string key = "Stripe" + i + "Info";
-            stripeInfo[i - 1] = GetRegValue(key, (i == 1) ? (int) EClockInfo.CLOCKINFO_BATT : (i == 2) ? (int) EClockInfo.CLOCKINFO_REGKEY1 : 0, true);
-            key = "Stripe" + i + "X";
-            stripeX[i - 1] = GetRegValue(key, (i == 2) ? -1 : (i == 4) ? -1 : (i == 5) ? 0 : (i == 6) ? -3 : 0, true);
-            key = "Stripe" + i + "X2";
-            stripeX2[i - 1] = GetRegValue(key, (i == 5) ? 2 : (i == 6) ? -1 : screenWidth / 2, true);
-            key = "Stripe" + i + "Y";
-            stripeY[i - 1] = GetRegValue(key, (i == 3 || i == 4 || i == 5 || i == 6)  ? height - 2 : 0, true);
-            key = "Stripe" + i + "Y2";
-            stripeY2[i - 1] = GetRegValue(key, (i == 5 || i == 6) ? 0 : stripeY[i - 1] + 2, true);
-            key = "Stripe" + i + "Solid";
-            stripeSolid[i - 1] = GetRegValue(key, (i == 5 || i == 6) ? true : false, true);
-            key = "Stripe" + i + "Gradient";
-            stripeGradient[i - 1] = GetRegValue(key, (i == 1) ? true : false, true);
-            key = "Stripe" + i + "BackColor";
-            stripeBackColor[i - 1] = GetRegValue(key, clockBackground, true);
-            key = "Stripe" + i + "LowSound";
+            string key = "Stripe" + i + "LowSound";
             stripeLowSound[i - 1] = GetRegValue(key, "", true);
             key = "Stripe" + i + "MediumSound";
             stripeMediumSound[i - 1] = GetRegValue(key, "", true);
@@ -516,91 +414,11 @@ public static class BCSettings {
             stripeMediumVibrate[i - 1] = GetRegValue(key, "", true);
             key = "Stripe" + i + "HighVibrate";
             stripeHighVibrate[i - 1] = GetRegValue(key, "", true);
-            key = "Stripe" + i + "LowColor";
-            stripeLowColor[i - 1] = GetRegValue(key, (i == 3 || i == 5 || i == 6) ? Green : Red, true);
-            key = "Stripe" + i + "MediumColor";
-            stripeMediumColor[i - 1] = GetRegValue(key, Yellow, true);
-            key = "Stripe" + i + "HighColor";
-            stripeHighColor[i - 1] = GetRegValue(key, (i == 3 || i == 5 || i == 6) ? Red : Green, true); 
-            key = "Stripe" + i + "Low";
-            stripeLow[i - 1] = GetRegValue(key, 25, true);
-            key = "Stripe" + i + "Medium";
-            stripeMedium[i - 1] = GetRegValue(key, 50, true);
-            key = "Stripe" + i + "Max";
-            stripeMax[i - 1] = GetRegValue(key, 100, true); // default bat level 0% .. 100%
-            key = "Stripe" + i + "Window";
-            stripeWindow[i - 1] = GetRegValue(key, "", true);
         }
     }
-    public static string BattClockVersion
-    {
-        get
-        {
-            if (BCLog.LogDebug) BCLog.Debug(@"battClockVersion=" + battClockVersion);
-            return battClockVersion;
-        }
-        set
-        {
-            battClockVersion = SetRegValue(@"BattClockVersion", value.Trim(), battClockVersion);
-        }
-    }
-    public static int BattClockInfo(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"battClockInfo" + index + "=" + battClockInfo[index - 1]);
-        return battClockInfo[index - 1];
-    }
-    public static void BattClockInfo(int index, int value)
-    { 
-        battClockInfo[index - 1] = SetRegValue(@"BattClockInfo" + index, value, battClockInfo[index - 1]);
-    }
-    public static bool LogToRegistry(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug("logToRegistry" + index + "=" + logToRegistry[index - 1]);
-        return logToRegistry[index - 1];
-    }
-    public static void LogToRegistry(int index, bool value)
-    { 
-        logToRegistry[index - 1] = SetRegValue(@"LogToRegistry" + index, value, logToRegistry[index - 1]);
-    }
-    public static bool LogToFile(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug("logToFile" + index + "=" + logToFile[index - 1]);
-        return logToFile[index - 1];
-    }
-    public static void LogToFile(int index, bool value)
-    { 
-        logToFile[index - 1] = SetRegValue(@"LogToFile" + index, value, logToFile[index - 1]);
-    }
-    public static int InfoMultiply(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug("infoMultiply" + index + "=" + infoMultiply[index]);
-        return infoMultiply[index];
-    }
-    public static void InfoMultiply(int index, int value)
-    { 
-        infoMultiply[index] = SetRegValue(@"InfoMultiply" + index, value, infoMultiply[index]);
-    }
-    public static int InfoDivide(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug("InfoDivideBy" + index + "=" + infoDivide[index]);
-        return infoDivide[index];
-    }
-    public static void InfoDivide(int index, int value)
-    { 
-        infoDivide[index] = SetRegValue(@"InfoDivideBy" + index, value, infoDivide[index]);
-    }
-    public static string TaskBarWindowName
-    {
-        get
-        {
-            if (BCLog.LogDebug) BCLog.Debug(@"taskBarWindowName=" + taskBarWindowName);
-            return taskBarWindowName;
-        }
-        set
-        {
-            taskBarWindowName = SetRegValue(@"TaskBarWindowName", value.Trim(), taskBarWindowName);
-        }
-    }
+    /// <summary>
+    /// Trimmed on set, and an empty string when nothing is stored.
+    /// </summary>
     public static string BattClockPressCommand(int index)
     {
         if (BCLog.LogDebug) BCLog.Debug(@"BattClockPressCommand" + index + "=" + battClockPressCommand[index - 1]);
@@ -629,42 +447,6 @@ public static class BCSettings {
             monitorWithScreenOff = SetRegValue(@"MonitorWithScreenOff", value, monitorWithScreenOff);
         }
     }
-    public static bool DetectBackground
-    {
-        get
-        {
-            if (BCLog.LogDebug) BCLog.Debug(@"detectBackground=" + detectBackground);
-            return detectBackground;
-        }
-        set
-        {
-            detectBackground = SetRegValue(@"DetectBackground", value, detectBackground);
-        }
-    }
-    public static int DetectBackgroundX
-    {
-        get
-        {
-            if (BCLog.LogDebug) BCLog.Debug(@"detectBackgroundX=" + detectBackgroundX);
-            return detectBackgroundX;
-        }
-        set
-        {
-            detectBackgroundX = SetRegValue(@"DetectBackgroundX", value, detectBackgroundX);
-        }
-    }
-    public static int DetectBackgroundY
-    {
-        get
-        {
-            if (BCLog.LogDebug) BCLog.Debug(@"detectBackgroundY=" + detectBackgroundY);
-            return detectBackgroundY;
-        }
-        set
-        {
-            detectBackgroundY = SetRegValue(@"DetectBackgroundY", value, detectBackgroundY);
-        }
-    }
     public static bool AreaEnabled(int area)
     {
         if (BCLog.LogDebug) BCLog.Debug(@"Area" + area + "Enabled=" + areaEnabled[area - 1]);
@@ -686,6 +468,10 @@ public static class BCSettings {
             areaEnabled[area - 1] = SetRegValue(@"AreaEnabled", true, areaEnabled[area - 1]);
         }
     }
+    /// <summary>
+    /// Area 1 falls back to -96 on a VGA screen. Values are signed ints, so negative numbers survive the
+    /// registry round trip and the export text, where int.Parse reads "-96" back as -96.
+    /// </summary>
     public static int ClockX(int area)
     {
         if (BCLog.LogDebug) BCLog.Debug(@"clock" + area + "X=" + clockX[area - 1]);
@@ -750,6 +536,10 @@ public static class BCSettings {
             clockHeight[area - 1] = SetRegValue(@"ClockHeight", value, clockHeight[area - 1]);
         }
     }
+    /// <summary>
+    /// Area 1 is kept under the registry name BattClockInfoRows, with a default of 2. Unlike the other
+    /// getters, this one calls BCLog.Debug without checking BCLog.LogDebug first.
+    /// </summary>
     public static int Rows(int area)
     {
         BCLog.Debug(@"rows" + area + "=" + rows[area - 1]);
@@ -766,6 +556,9 @@ public static class BCSettings {
             rows[area - 1] = SetRegValue(@"BattClockInfoRows", value, rows[area - 1]);
         }
     }
+    /// <summary>
+    /// Area 1 is kept under BattClockInfoColumns, with a default of 1.
+    /// </summary>
     public static int Columns(int area)
     {
         if (BCLog.LogDebug) BCLog.Debug(@"columns" + area + "=" + columns[area - 1]);
@@ -782,59 +575,16 @@ public static class BCSettings {
             columns[area - 1] = SetRegValue(@"BattClockInfoColumns", value, columns[area - 1]);
         }
     }
-    public static int FontsAvailableCount
-    {
-        get 
-        {
-            if (BCLog.LogDebug) BCLog.Debug("fontsAvailableCount=" + fontsAvailableCount);
-            return fontsAvailableCount;
-        }
-    }
     public static string FontsAvailable(int count)
     {
         string available = GetRegValue("fontsAvailable" + count, "Tahoma", statusSettingsKey, false);
         if (BCLog.LogDebug) BCLog.Debug("fontsAvailable" + count + "=" + available);
         return available;
     }
-    public static int FontSize(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug("fontSize" + index + "=" + fontSize[index - 1]);
-        return fontSize[index - 1];
-    }
-    public static void FontSize(int index, int value)
-    { 
-        fontSize[index - 1] = SetRegValue(@"FontSize" + index, value, fontSize[index - 1]);
-    }
-    public static string FontName(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug("fontName" + index + "=" + fontName[index - 1]);
-        return fontName[index - 1];
-    }
-    public static void FontName(int index, string value)
-    { 
-        fontName[index - 1] = SetRegValue(@"FontName" + index, value, fontName[index - 1]);
-    }
-    public static int FontType(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug("fontType" + index + "=" + fontType[index - 1]);
-        return fontType[index - 1];
-    }
-    public static void FontType(int index, int value)
-    { 
-        fontType[index - 1] = SetRegValue(@"FontType" + index, value, fontType[index - 1]);
-    }
-    public static string ClockBackImage
-    {
-        get
-        {
-            if (BCLog.LogDebug) BCLog.Debug(@"clockBackImage=" + clockBackImage);
-            return clockBackImage;
-        }
-        set
-        {
-            clockBackImage = SetRegValue(@"ClockBackImage", value.Trim(), clockBackImage);
-        }
-    }
+    /// <summary>
+    /// The Landscape values mirror the portrait layout values under names ending in Landscape,
+    /// and fall back to the portrait values.
+    /// </summary>
     public static int ClockXLandscape(int area)
     {
         if (BCLog.LogDebug) BCLog.Debug(@"clock" + area + "XLandscape=" + clockXLandscape[area - 1]);
@@ -899,72 +649,6 @@ public static class BCSettings {
             clockHeightLandscape[area - 1] = SetRegValue(@"ClockHeightLandscape", value, clockHeightLandscape[area - 1]);
         }
     }
-    public static int FontSizeLandscape(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug("fontSizeLandscape" + index + "=" + fontSizeLandscape[index - 1]);
-        return fontSizeLandscape[index - 1];
-    }
-    public static void FontSizeLandscape(int index, int value)
-    { 
-        fontSizeLandscape[index - 1] = SetRegValue(@"FontSizeLandscape" + index, value, fontSizeLandscape[index - 1]);
-    }
-    public static string ClockBackImageLandscape
-    {
-        get
-        {
-            if (BCLog.LogDebug) BCLog.Debug(@"clockBackImageLandscape=" + clockBackImageLandscape);
-            return clockBackImageLandscape;
-        }
-        set
-        {
-            clockBackImageLandscape = SetRegValue(@"ClockBackImageLandscape", value.Trim(), clockBackImageLandscape);
-        }
-    }
-    public static int ClockBackground
-    {
-        get 
-        {
-            if (BCLog.LogDebug) BCLog.Debug(@"clockBackground=" + clockBackground);
-            return clockBackground;
-        }
-        set 
-        {
-            clockBackground = SetRegValue(@"ClockBackground", value, clockBackground);
-        }
-    }
-
-    public static int ClockBackgroundRight
-    {
-        get 
-        {
-            if (BCLog.LogDebug) BCLog.Debug(@"clockBackgroundRight=" + clockBackgroundRight);
-            return clockBackgroundRight;
-        }
-        set 
-        {
-            clockBackgroundRight = SetRegValue(@"ClockBackgroundRight", value, clockBackgroundRight);
-        }
-    }
-
-    public static string RegKey(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"regKey" + index + "=" + regKey[index - 1]);
-        return regKey[index - 1];
-    }
-    public static void RegKey(int index, string value)
-    { 
-        regKey[index - 1] = SetRegValue("RegKey" + index, value, regKey[index - 1]);
-    }
-    public static string Format(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"Format" + index + "=" + format[index]);
-        return format[index];
-    }
-    public static void Format(int index, string value)
-    { 
-        format[index] = SetRegValue("Format" + index, value, format[index]);
-    }
-
     public static string SoundLow(int index)
     {
         if (BCLog.LogDebug) BCLog.Debug(@"soundLow" + index + "=" + soundLow[index]);
@@ -1078,84 +762,6 @@ public static class BCSettings {
     { 
         colorHighValue[index] = SetRegValue("colorHigh" + index + "Value", value, colorHighValue[index]);
     }
-    public static int StripeInfo(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "Info=" + stripeInfo[index - 1]);
-        return stripeInfo[index - 1];
-    }
-    public static void StripeInfo(int index, int value)
-    { 
-        stripeInfo[index - 1] = SetRegValue(@"Stripe" + index + "Info", value, stripeInfo[index - 1]);
-    }
-    public static int StripeX(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "X=" + stripeX[index - 1]);
-        return stripeX[index - 1];
-    }
-    public static void StripeX(int index, int value)
-    { 
-        stripeX[index - 1] = SetRegValue(@"Stripe" + index + "X", value, stripeX[index - 1]);
-    }
-    public static int StripeY(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "Y=" + stripeY[index - 1]);
-        return stripeY[index - 1];
-    }
-    public static void StripeY(int index, int value)
-    { 
-        stripeY[index - 1] = SetRegValue(@"Stripe" + index + "Y", value, stripeY[index - 1]);
-    }
-    public static int StripeX2(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "X2=" + stripeX2[index - 1]);
-        return stripeX2[index - 1];
-    }
-    public static void StripeX2(int index, int value)
-    { 
-        stripeX2[index - 1] = SetRegValue(@"Stripe" + index + "X2", value, stripeX2[index - 1]);
-    }
-    public static int StripeY2(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "Y2=" + stripeY2[index - 1]);
-        return stripeY2[index - 1];
-    }
-    public static void StripeY2(int index, int value)
-    { 
-        stripeY2[index - 1] = SetRegValue(@"Stripe" + index + "Y2", value, stripeY2[index - 1]);
-    }
-    public static bool StripeSolid(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "Solid=" + stripeSolid[index - 1]);
-        return stripeSolid[index - 1];
-    }
-
-    public static void StripeSolid(int index, bool value)
-    {
-        stripeSolid[index - 1] = SetRegValue(@"Stripe" + index + "Solid", value, stripeSolid[index - 1]);
-    }
-
-    public static bool StripeGradient(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "Gradient=" + stripeGradient[index - 1]);
-        return stripeGradient[index - 1];
-    }
-
-    public static void StripeGradient(int index, bool value)
-    {
-        stripeGradient[index - 1] = SetRegValue(@"Stripe" + index + "Gradient", value, stripeGradient[index - 1]);
-    }
-
-    public static int StripeBackColor(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "BackColor=" + stripeBackColor[index - 1]);
-        return stripeBackColor[index - 1];
-    }
-
-    public static void StripeBackColor(int index, int value)
-    {
-        stripeBackColor[index - 1] = SetRegValue(@"Stripe" + index + "BackColor", value, stripeBackColor[index - 1]);
-    }
-
     public static string StripeLowSound(int index)
     {
         if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "LowSound=" + stripeLowSound[index - 1]);
@@ -1216,404 +822,10 @@ public static class BCSettings {
         stripeHighVibrate[index - 1] = SetRegValue(@"Stripe" + index + "HighVibrate", value, stripeHighVibrate[index - 1]);
     }
 
-    public static int StripeLowColor(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "LowColor=" + stripeLowColor[index - 1]);
-        return stripeLowColor[index - 1];
-    }
-    public static void StripeLowColor(int index, int value)
-    { 
-        stripeLowColor[index - 1] = SetRegValue(@"Stripe" + index + "LowColor", value, stripeLowColor[index - 1]);
-    }
-
-    public static int StripeMediumColor(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "MediumColor=" + stripeMediumColor[index - 1]);
-        return stripeMediumColor[index - 1];
-    }
-    public static void StripeMediumColor(int index, int value)
-    { 
-        stripeMediumColor[index - 1] = SetRegValue(@"Stripe" + index + "MediumColor", value, stripeMediumColor[index - 1]);
-    }
-
-    public static int StripeHighColor(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "HighColor=" + stripeHighColor[index - 1]);
-        return stripeHighColor[index - 1];
-    }
-
-    public static void StripeHighColor(int index, int value)
-    {
-        stripeHighColor[index - 1] = SetRegValue(@"Stripe" + index + "HighColor", value, stripeHighColor[index - 1]);
-    }
-
-    public static int StripeLow(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "Low=" + stripeLow[index - 1]);
-        return stripeLow[index - 1];
-    }
-
-    public static void StripeLow(int index, int value)
-    {
-        stripeLow[index - 1] = SetRegValue(@"Stripe" + index + "Low", value, stripeLow[index - 1]);
-    }
-
-    public static int StripeMedium(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "Medium=" + stripeMedium[index - 1]);
-        return stripeMedium[index - 1];
-    }
-
-    public static void StripeMedium(int index, int value)
-    {
-        stripeMedium[index - 1] = SetRegValue(@"Stripe" + index + "Medium", value, stripeMedium[index - 1]);
-    }
-
-    public static int StripeMax(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "Max=" + stripeMax[index - 1]);
-        return stripeMax[index - 1];
-    }
-
-    public static void StripeMax(int index, int value)
-    {
-        stripeMax[index - 1] = SetRegValue(@"Stripe" + index + "Max", value, stripeMax[index - 1]);
-    }
-
-    public static string StripeWindow(int index)
-    {
-        if (BCLog.LogDebug) BCLog.Debug(@"stripe" + index + "Window=" + stripeWindow[index - 1]);
-        return stripeWindow[index - 1];
-    }
-    public static void StripeWindow(int index, string value)
-    { 
-        stripeWindow[index - 1] = SetRegValue(@"Stripe" + index + "Window", value, stripeWindow[index - 1]);
-    }
-
-    public static bool LogDebug
-    {
-        get
-        {
-            if (!logDebugInitialized) { // reading logdebug directly from registry for correct init
-                logDebugInitialized = true;
-                LogDebug = GetRegValue("LogDebug", logdebug);
-            }
-            return logdebug;
-        }
-        set
-        {
-            logdebug = SetRegValue(@"LogDebug", value, logdebug);
-            BCLog.LogDebug = logdebug;
-        }
-    }
-
-    static BCPicker bcPicker = null;
-    public static BCPicker GetBCPicker()
-    {
-        if (bcPicker == null)
-        {
-            bcPicker = new BCPicker();
-        }
-        return bcPicker;    
-    }
-
-    public static void selectUp(int[] selectedIndices, int index, string[] texts, TextBox textBox)
-    { 
-        int i = selectedIndices[index];
-        int count = texts.Length;
-        int value = (i + 1 < count) ? i + 1 : i;
-        textBox.Text = texts[value];
-        selectedIndices[index] = value;
-    }   
-    public static void selectDown(int[] selectedIndices, int index, string[] texts, TextBox textBox)
-    { 
-        int i = selectedIndices[index];
-        int value = (i > 0) ? i - 1 : i;
-        textBox.Text = texts[value];
-        selectedIndices[index] = value;       
-    }
-    public static void selectUp(int[] selectedIndices, int index, string[] texts, SmartTextBox textBox)
-    { 
-        int i = selectedIndices[index];
-        int count = texts.Length;
-        int value = (i + 1 < count) ? i + 1 : i;
-        textBox.Text = texts[value];
-        selectedIndices[index] = value;
-    }   
-    public static void selectDown(int[] selectedIndices, int index, string[] texts, SmartTextBox textBox)
-    { 
-        int i = selectedIndices[index];
-        int value = (i > 0) ? i - 1 : i;
-        textBox.Text = texts[value];
-        selectedIndices[index] = value;       
-    }
-    public static void numericUp(SmartButton numericUpDown)
-    { 
-        string text = numericUpDown.Text;
-        string suffix = "";
-        int index = text.IndexOf(",");
-        if (index >= 0) {
-            suffix = text.Substring(index);
-            text = text.Substring(0, index);
-        }
-        int i = int.Parse(text);
-        i++;
-        numericUpDown.Text = i + suffix;
-    }   
-    public static void numericDown(SmartButton numericUpDown)
-    { 
-        string text = numericUpDown.Text;
-        string suffix = "";
-        int index = text.IndexOf(",");
-        if (index >= 0) {
-            suffix = text.Substring(index);
-            text = text.Substring(0, index);
-        }
-        int i = int.Parse(text);
-        if (i > 1) {
-            i--;
-            numericUpDown.Text = i + suffix;
-        }
-    }
-
-    public static string Int2String(int number)
-    {
-        if (BCLog.LogDebug) BCLog.Debug("Int2String: [" + number + "]");
-        string text = "";
-        try
-        {
-            text = number.ToString();
-        }
-        catch (Exception e)
-        {
-            if (BCLog.LogDebug) BCLog.Debug("Exception: " + e.Message + " of " + number);
-        }
-        if (BCLog.LogDebug) BCLog.Debug("Result: [" + text + "]");
-        return text;  
-    }
-
-    public static int String2Int(string text)
-    {
-        if (BCLog.LogDebug) BCLog.Debug("String2Int: [" + text + "]");
-        int number = 0;
-        try
-        {
-            number = int.Parse(text);
-        }
-        catch (Exception e)
-        {
-            if (BCLog.LogDebug) BCLog.Debug("Exception: " + e.Message + " of " + text);
-        }
-        if (BCLog.LogDebug) BCLog.Debug("Result: [" + number + "]");
-        return number;  
-    }
-
-    public static int GetR(int color)
-    {
-        int r = color & 0xFF;
-        return r;
-    }
-    public static int GetG(int color)
-    {
-        int g = (color & 0xFF00) >> 8;
-        return g;
-    }
-    public static int GetB(int color)
-    {
-        int b = (color & 0xFF0000) >> 16;
-        return b;
-    }
-
-    public static Color ColorFromArgb(int color)
-    {
-        return Color.FromArgb(GetR(color), GetG(color), GetB(color));
-    }
-
     public static int RGB(int r, int g, int b)
     {
         int color = r + (g << 8) + (b << 16);
         return color;
-    }
-
-    public static void AutoSave()
-    {
-        if (BCLog.LogDebug) BCLog.Debug("AutoSave");
-        if (settingsChanged) {
-            BCActions.ActionSettingsChanged();
-            settingsChanged = false;
-        }
-    }
-
-    public static void Reset()
-    {
-        if (BCLog.LogDebug) BCLog.Debug("Reset");
-        foreach (string name in lockSettingsKey.GetValueNames())
-        {
-            lockSettingsKey.DeleteValue(name);
-        }
-        BCActions.ActionSettingsChanged();
-    } 
-
-    // always exports to directory of program
-    public static void Export()
-    { 
-        if (BCLog.LogDebug) BCLog.Debug("Export");
-        string progDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
-        string exportFile = progDir + "\\BattClock.reg.txt";
-        try
-        {
-            using (StreamWriter sw = new StreamWriter(exportFile))
-            {
-                string[] names = lockSettingsKey.GetValueNames();
-                Array.Sort(names);
-                foreach (string name in names)
-                {
-                    object o = lockSettingsKey.GetValue(name);
-                    string assignment = " = ";
-                    if (o is string)
-                    {
-                        assignment = " = \"";
-                    }
-                    string line = name + assignment + o;
-                    if (o is string)
-                    {
-                        line += "\"";
-                    }
-                    if (BCLog.LogDebug) BCLog.Debug(line);
-                    sw.WriteLine(line);
-                }
-            } 
-            BCActions.Error(">" + exportFile); /* Do not translate */
-        }
-        catch (Exception e)
-        {
-            BCActions.Error("Export failed: " + e); /* Do not translate */
-        }
-    }
-
-    // always imports from directory of program
-    public static bool Import()
-    {
-        if (BCLog.LogDebug) BCLog.Debug("Import");
-
-        string progDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
-        try
-        {
-            string importFile = progDir + "\\BattClock.reg.txt";
-            if (!File.Exists(importFile))
-            {
-                BCActions.Error("? " + importFile);
-                return false;
-            }
-
-            foreach (string name in lockSettingsKey.GetValueNames())
-            {
-                lockSettingsKey.DeleteValue(name);
-            }
-
-            using (StreamReader sr = new StreamReader(importFile))
-            {
-                string line;
-                while ((line = sr.ReadLine()) != null)
-                {
-                    try
-                    {
-                        line = line.Trim();
-                        int index = line.IndexOf('=');
-                        if (index > 0)
-                        {
-                            string name = line.Substring(0, index);
-                            string value = "";
-                            if (index + 1 < line.Length)
-                            {
-                                value = line.Substring(index + 1);
-                            }
-                            name = name.Trim();
-                            value = value.Trim();
-                            object o = null;
-                            if (value.EndsWith("\""))
-                            {
-                                o = value.Substring(1, value.Length - 2);
-                            }
-                            else
-                            {
-                                o = int.Parse(value);
-                            }
-                            if (BCLog.LogDebug) BCLog.Debug(o + " = " + o);
-                            lockSettingsKey.SetValue(name, o);
-                        }
-                    }
-                    catch (Exception e)
-                    {
-                        if (BCLog.LogDebug) BCLog.Debug("Exception: " + e);
-                    }
-                }
-            }
-            BCActions.ActionSettingsChanged();
-            BCActions.Error("<" + importFile);
-            return true;
-        }
-        catch (Exception e)
-        {
-            BCActions.Error("Error in Import: " + e); /* Do not translate */
-        }
-        return false;
-    }
-
-    // write only if changing
-    private static bool SetRegValue(string name, bool value, bool currentValue)
-    {
-        if (value != currentValue) {
-            settingsChanged = true;
-            if (BCLog.LogDebug) BCLog.Debug("BCSettings.SetRegValue(" + name + ", " + value + ")");
-        }
-        else {
-            return value;
-        }
-        if (lockSettingsKey == null) {
-            return value;
-        }
-        lockSettingsKey.SetValue(name, (value) ? 1 : 0);
-        return value;
-    }
-
-    // write only if changing
-    public static int SetRegValue(string name, int value, int currentValue)
-    {
-        if (value != currentValue) {
-            settingsChanged = true;
-            if (BCLog.LogDebug) BCLog.Debug("BCSettings.SetRegValue(" + name + ", " + value + ")");
-        }
-        else {
-            return value;
-        }
-        if (lockSettingsKey == null) {
-            return value;
-        }
-        lockSettingsKey.SetValue(name, value);
-        return value;
-    }
-    // write only if changing
-    private static string SetRegValue(string name, string value, string currentValue)
-    {
-        if (value == null || !value.Equals(currentValue)) {
-            settingsChanged = true;
-            if (BCLog.LogDebug) BCLog.Debug("BCSettings.SetRegValue(" + name + ", " + value + ")");
-        }
-        else {
-            return value;
-        }
-        if (lockSettingsKey == null) {
-            return value;
-        }
-        lockSettingsKey.SetValue(name, value);
-        return value;
-    }
-
-    // return value from Registry
-    private static bool GetRegValue(string name, bool value)
-    {
-        return GetRegValue(name, value, false);
     }
 
     // return value from Registry
@@ -1635,12 +847,6 @@ public static class BCSettings {
         return GetRegValue(name, value, lockSettingsKey, defaultValue);
     }
 
-    // return value from Registry
-    private static int GetRegValue(string name, int value)
-    {
-        return GetRegValue(name, value, lockSettingsKey, false);
-    }
-
     private static int GetRegValue(string name, int value, RegistryKey lockSettingsKey, bool defaultValue)
     {
         if (lockSettingsKey == null) {
@@ -1658,12 +864,6 @@ public static class BCSettings {
     private static string GetRegValue(string name, string value, bool defaultValue)
     {
         return GetRegValue(name, value, lockSettingsKey, defaultValue);
-    }
-
-    // return value from Registry
-    private static string GetRegValue(string name, string value)
-    {
-        return GetRegValue(name, value, lockSettingsKey, false);
     }
 
     private static string GetRegValue(string name, string value, RegistryKey lockSettingsKey, bool defaultValue)

@@ -22,86 +22,24 @@ namespace BattConfig
 	/// <summary>
 	/// BCSettings manages all the settings.
 	/// </summary>
-	public static class BCSettings
+	public static partial class BCSettings
 	{
 		/// <summary>
-		/// Members number 0 to 51 in declaration order, 52 in all, which is MAX_ENUM and the length
-		/// of the per-kind arrays infoMultiply, infoDivide, format, logToRegistry and logToFile.
-		/// Settings such as BattClockInfo store these numbers as plain ints, so inserting or
-		/// reordering a member changes what every stored number refers to.
-		/// </summary>
-		public enum EClockInfo
-		{
-			CLOCKINFO_EMPTY,                           	// empty
-			CLOCKINFO_24HH_MM,                         	// hh:mm (24 hours)
-            CLOCKINFO_24H_MM,                           // h:mm (24 hours)
-            CLOCKINFO_12HH_MM,                          // hh:mm (12 hours)
-            CLOCKINFO_12H_MM,                           // h:mm (12 hours)
-            CLOCKINFO_DD_MM,                            // dd-mm-yy
-            CLOCKINFO_D_M,                              // d-m-yy
-            CLOCKINFO_MM_DD,                            // mm-dd-yy
-            CLOCKINFO_M_D,                              // m-d-yy
-			CLOCKINFO_FORMAT_STRING1,                 // format string1
-			CLOCKINFO_FORMAT_STRING2,                 // format string2
-			CLOCKINFO_FORMAT_STRING3,                 // format string3
-			CLOCKINFO_BATT,                            	// battery percentage
-			CLOCKINFO_BATTERY_TEMPERATURE,            	// battery temperature
-			CLOCKINFO_BATTERY_CURRENT,         	       	// battery current
-			CLOCKINFO_BATTERY_CURRENT_FORCE,        	// battery current (when battery low, force to zero)
-			CLOCKINFO_BATTERY_VOLTAGE,                	// battery voltage
-			CLOCKINFO_BATTERY_WATT,                    	// battery power in Watt
-			CLOCKINFO_MINUTES_DISPLAY_ON,              	// duration display on in minutes
-			CLOCKINFO_MINUTES_STANDBY,                 	// duration standby in minutes
-			CLOCKINFO_MINUTES_UPTIME,                  	// duration uptime in minutes
-			CLOCKINFO_MINUTES_CALL,                    	// duration call in minutes
-			CLOCKINFO_FREE_MEMORY,                     	// free memory in percentage
-			CLOCKINFO_FREE_MEMORY_MB,                 	// free memory in MB
-			CLOCKINFO_CPU,                             	// cpu in percentage
-			CLOCKINFO_CPU_MHZ,                        	// cpu speed in MHZ
-			CLOCKINFO_REGKEY1,                          // RegKey string0
-			CLOCKINFO_REGKEY2,                          // RegKey string1
-			CLOCKINFO_REGKEY3,                          // RegKey string2
-			CLOCKINFO_REGKEY4,                          // RegKey string3
-			CLOCKINFO_REGKEY5,                          // RegKey string4
-			CLOCKINFO_REGKEY6,                          // RegKey string5
-			CLOCKINFO_WIFICONNECTED,                	// IsWifiConnected
-			CLOCKINFO_WIFIKBITSPERSECOND,          		// WifiKBitsPerSecond
-			CLOCKINFO_WIFIKBYTESRECEIVED, 				// WifiKBytesReceived
-			CLOCKINFO_WIFIKBYTESSENT,    				// WifiKBytesSent
-			CLOCKINFO_WIFIKBYTES,       				// WifiKBytesIO
-			CLOCKINFO_WIFICONNECTTIME,       	 		// WifiConnectTime
-			CLOCKINFO_WIFIKBYTESRECEIVEDTOTAL,   		// WifiKBytesReceivedTotal
-			CLOCKINFO_WIFIKBYTESSENTTOTAL,       		// WifiKBytesSentTotal
-			CLOCKINFO_WIFIKBYTESTOTAL,       			// WifiKBytesTotal
-			CLOCKINFO_WIFICONNECTTIMETOTAL,       		// WifiConnectTimeTotal
-			CLOCKINFO_MOBILECONNECTED,                	// IsMobileConnected
-			CLOCKINFO_MOBILEKBITSPERSECOND,   			// MobileKBitsPerSecond
-			CLOCKINFO_MOBILEKBYTESRECEIVED,				// MobileKBytesReceived
-			CLOCKINFO_MOBILEKBYTESSENT,    				// MobileKBytesSent
-			CLOCKINFO_MOBILEKBYTES,       				// MobileKBytesIO
-			CLOCKINFO_MOBILECONNECTTIME,       	 		// MobileConnectTime
-			CLOCKINFO_MOBILEKBYTESRECEIVEDTOTAL,   		// MobileKBytesReceivedTotal
-			CLOCKINFO_MOBILEKBYTESSENTTOTAL,       		// MobileKBytesSentTotal
-			CLOCKINFO_MOBILEKBYTESTOTAL,       			// MobileKBytesTotal
-			CLOCKINFO_MOBILECONNECTTIMETOTAL,       	// MobileConnectTimeTotal
-		};
-
-		/// <summary>
 		/// Each limit matches the length of the literal arrays below (12 info rows, 3 format
-		/// strings, 6 registry keys, 6 stripes). The arrays are written out by hand, so changing a
+		/// strings, 6 stripes). The arrays are written out by hand, so changing a
 		/// constant does not resize them.
 		/// </summary>
-		public const int MAX_ENUM           = 52;
 		public const int MAX_INFO_ROWS      = 12;
 		public const int MAX_FORMAT_STRINGS =  3;
-		public const int MAX_REGKEYS        =  6;
 		public const int MAX_STRIPES        =  6;
 
 		/// <summary>
 		/// RegistryKey for object lock.
+		/// Created by the first initializer of this file, so the initializers below read an open key;
+		/// the static constructor in BCSettings.2.cs runs after all initializers and uses it too.
 		/// </summary>
 		private static RegistryKey lockSettingsKey = 
-			Registry.CurrentUser.OpenSubKey("Software\\VelvoTec\\BattClock3", true);
+			Registry.CurrentUser.CreateSubKey("Software\\VelvoTec\\BattClock3");
 
 		/// <summary>
 		/// settingsChanged because of Set???.
@@ -109,7 +47,7 @@ namespace BattConfig
 		private static bool settingsChanged = false;
 
 		/// <summary>
-		/// Static initializers run in textual order, so lockSettingsKey and settingsChanged are
+		/// Static initializers in this file run in textual order, so lockSettingsKey and settingsChanged are
 		/// ready before this call and before every GetRegValue below. Calling LogDebug here reads
 		/// the LogDebug value through the property setter, which writes it back to the registry and
 		/// copies it into BCLog.LogDebug. If the stored value is true it differs from the starting
@@ -188,7 +126,7 @@ namespace BattConfig
 		};
 
 		/// <summary>
-		/// The getter and setter both address slot index-1, so index runs from 1 to 52. The setter
+		/// The getter and setter both address slot index-1, so index runs from 1 to 81. The setter
 		/// names the registry value LogToRegistry plus that same index.
 		/// </summary>
 		public static bool LogToRegistry(int index)
@@ -206,70 +144,10 @@ namespace BattConfig
 				SetRegValue("LogToRegistry" + index, value,
 					logToRegistry[index-1]);
 		}
-		/// <summary>
-		/// The array has 52 slots, one more than the 51 numbered registry values. Slot 0 starts as
-		/// a constant false that is never read from the registry, and slot k (1 to 51) is loaded
-		/// from LogToRegistryk.
-		/// </summary>
-		private static bool[] logToRegistry =
-		{
-			false, 
-			GetRegValue("LogToRegistry1", false), 
-			GetRegValue("LogToRegistry2", false), 
-			GetRegValue("LogToRegistry3", false), 
-			GetRegValue("LogToRegistry4", false), 
-			GetRegValue("LogToRegistry5", false), 
-			GetRegValue("LogToRegistry6", false), 
-			GetRegValue("LogToRegistry7", false), 
-			GetRegValue("LogToRegistry8", false), 
-			GetRegValue("LogToRegistry9", false), 
-			GetRegValue("LogToRegistry10", false), 
-			GetRegValue("LogToRegistry11", false), 
-			GetRegValue("LogToRegistry12", false), 
-			GetRegValue("LogToRegistry13", false), 
-			GetRegValue("LogToRegistry14", false), 
-			GetRegValue("LogToRegistry15", false), 
-			GetRegValue("LogToRegistry16", false), 
-			GetRegValue("LogToRegistry17", false), 
-			GetRegValue("LogToRegistry18", false), 
-			GetRegValue("LogToRegistry19", false), 
-			GetRegValue("LogToRegistry20", false), 
-			GetRegValue("LogToRegistry21", false), 
-			GetRegValue("LogToRegistry22", false), 
-			GetRegValue("LogToRegistry23", false), 
-			GetRegValue("LogToRegistry24", false), 
-			GetRegValue("LogToRegistry25", false), 
-			GetRegValue("LogToRegistry26", false), 
-			GetRegValue("LogToRegistry27", false), 
-			GetRegValue("LogToRegistry28", false), 
-			GetRegValue("LogToRegistry29", false), 
-			GetRegValue("LogToRegistry30", false), 
-			GetRegValue("LogToRegistry31", false), 
-			GetRegValue("LogToRegistry32", false), 
-			GetRegValue("LogToRegistry33", false), 
-			GetRegValue("LogToRegistry34", false), 
-			GetRegValue("LogToRegistry35", false), 
-			GetRegValue("LogToRegistry36", false), 
-			GetRegValue("LogToRegistry37", false), 
-			GetRegValue("LogToRegistry38", false), 
-			GetRegValue("LogToRegistry39", false), 
-			GetRegValue("LogToRegistry40", false), 
-			GetRegValue("LogToRegistry41", false), 
-			GetRegValue("LogToRegistry42", false), 
-			GetRegValue("LogToRegistry43", false), 
-			GetRegValue("LogToRegistry44", false), 
-			GetRegValue("LogToRegistry45", false), 
-			GetRegValue("LogToRegistry46", false), 
-			GetRegValue("LogToRegistry47", false), 
-			GetRegValue("LogToRegistry48", false), 
-			GetRegValue("LogToRegistry49", false), 
-			GetRegValue("LogToRegistry50", false), 
-			GetRegValue("LogToRegistry51", false)
-		};
 
 		/// <summary>
 		/// Uses the same layout as LogToRegistry: slot index-1, a registry value named LogToFile
-		/// plus the index, and slot 0 starting as a constant false.
+		/// plus the index.
 		/// </summary>
 		public static bool LogToFile(int index)
 		{
@@ -286,65 +164,9 @@ namespace BattConfig
 				SetRegValue("LogToFile" + index, value,
 					logToFile[index-1]);
 		}
-		private static bool[] logToFile =
-		{
-			false, 
-			GetRegValue("LogToFile1", false), 
-			GetRegValue("LogToFile2", false), 
-			GetRegValue("LogToFile3", false), 
-			GetRegValue("LogToFile4", false), 
-			GetRegValue("LogToFile5", false), 
-			GetRegValue("LogToFile6", false), 
-			GetRegValue("LogToFile7", false), 
-			GetRegValue("LogToFile8", false), 
-			GetRegValue("LogToFile9", false), 
-			GetRegValue("LogToFile10", false), 
-			GetRegValue("LogToFile11", false), 
-			GetRegValue("LogToFile12", false), 
-			GetRegValue("LogToFile13", false), 
-			GetRegValue("LogToFile14", false), 
-			GetRegValue("LogToFile15", false), 
-			GetRegValue("LogToFile16", false), 
-			GetRegValue("LogToFile17", false), 
-			GetRegValue("LogToFile18", false), 
-			GetRegValue("LogToFile19", false), 
-			GetRegValue("LogToFile20", false), 
-			GetRegValue("LogToFile21", false), 
-			GetRegValue("LogToFile22", false), 
-			GetRegValue("LogToFile23", false), 
-			GetRegValue("LogToFile24", false), 
-			GetRegValue("LogToFile25", false), 
-			GetRegValue("LogToFile26", false), 
-			GetRegValue("LogToFile27", false), 
-			GetRegValue("LogToFile28", false), 
-			GetRegValue("LogToFile29", false), 
-			GetRegValue("LogToFile30", false), 
-			GetRegValue("LogToFile31", false), 
-			GetRegValue("LogToFile32", false), 
-			GetRegValue("LogToFile33", false), 
-			GetRegValue("LogToFile34", false), 
-			GetRegValue("LogToFile35", false), 
-			GetRegValue("LogToFile36", false), 
-			GetRegValue("LogToFile37", false), 
-			GetRegValue("LogToFile38", false), 
-			GetRegValue("LogToFile39", false), 
-			GetRegValue("LogToFile40", false), 
-			GetRegValue("LogToFile41", false), 
-			GetRegValue("LogToFile42", false), 
-			GetRegValue("LogToFile43", false), 
-			GetRegValue("LogToFile44", false), 
-			GetRegValue("LogToFile45", false), 
-			GetRegValue("LogToFile46", false), 
-			GetRegValue("LogToFile47", false), 
-			GetRegValue("LogToFile48", false), 
-			GetRegValue("LogToFile49", false), 
-			GetRegValue("LogToFile50", false), 
-			GetRegValue("LogToFile51", false)
-		};
-
 		/// <summary>
-		/// Unlike the row and stripe accessors, this uses index unchanged, 0 to 51, so the 52 slots
-		/// line up with the 52 EClockInfo numbers. Slot k is loaded from InfoMultiplyk and the
+		/// Unlike the row and stripe accessors, this uses index unchanged, 0 to 80, so the 81 slots
+		/// line up with the 81 EClockInfo numbers. Slot k, 1 to 80, is loaded from InfoMultiplyk and the
 		/// setter writes InfoMultiply plus index, so memory and registry use the same numbering.
 		/// </summary>
 		public static int InfoMultiply(int index)
@@ -362,67 +184,7 @@ namespace BattConfig
 				SetRegValue("InfoMultiply" + index, value, infoMultiply[index]);
 		}
 		/// <summary>
-		/// Slot 0 has no registry value to load from and starts at 1. Every other slot also falls
-		/// back to 1 when nothing is stored.
-		/// </summary>
-		private static int[] infoMultiply =
-		{
-			1, 
-			GetRegValue("InfoMultiply1", 1), 
-			GetRegValue("InfoMultiply2", 1), 
-			GetRegValue("InfoMultiply3", 1), 
-			GetRegValue("InfoMultiply4", 1), 
-			GetRegValue("InfoMultiply5", 1), 
-			GetRegValue("InfoMultiply6", 1), 
-			GetRegValue("InfoMultiply7", 1), 
-			GetRegValue("InfoMultiply8", 1), 
-			GetRegValue("InfoMultiply9", 1), 
-			GetRegValue("InfoMultiply10", 1), 
-			GetRegValue("InfoMultiply11", 1), 
-			GetRegValue("InfoMultiply12", 1), 
-			GetRegValue("InfoMultiply13", 1), 
-			GetRegValue("InfoMultiply14", 1), 
-			GetRegValue("InfoMultiply15", 1), 
-			GetRegValue("InfoMultiply16", 1), 
-			GetRegValue("InfoMultiply17", 1), 
-			GetRegValue("InfoMultiply18", 1), 
-			GetRegValue("InfoMultiply19", 1), 
-			GetRegValue("InfoMultiply20", 1), 
-			GetRegValue("InfoMultiply21", 1), 
-			GetRegValue("InfoMultiply22", 1), 
-			GetRegValue("InfoMultiply23", 1), 
-			GetRegValue("InfoMultiply24", 1), 
-			GetRegValue("InfoMultiply25", 1), 
-			GetRegValue("InfoMultiply26", 1), 
-			GetRegValue("InfoMultiply27", 1), 
-			GetRegValue("InfoMultiply28", 1), 
-			GetRegValue("InfoMultiply29", 1), 
-			GetRegValue("InfoMultiply30", 1), 
-			GetRegValue("InfoMultiply31", 1), 
-			GetRegValue("InfoMultiply32", 1), 
-			GetRegValue("InfoMultiply33", 1), 
-			GetRegValue("InfoMultiply34", 1), 
-			GetRegValue("InfoMultiply35", 1), 
-			GetRegValue("InfoMultiply36", 1), 
-			GetRegValue("InfoMultiply37", 1), 
-			GetRegValue("InfoMultiply38", 1), 
-			GetRegValue("InfoMultiply39", 1), 
-			GetRegValue("InfoMultiply40", 1), 
-			GetRegValue("InfoMultiply41", 1), 
-			GetRegValue("InfoMultiply42", 1), 
-			GetRegValue("InfoMultiply43", 1), 
-			GetRegValue("InfoMultiply44", 1), 
-			GetRegValue("InfoMultiply45", 1), 
-			GetRegValue("InfoMultiply46", 1), 
-			GetRegValue("InfoMultiply47", 1), 
-			GetRegValue("InfoMultiply48", 1), 
-			GetRegValue("InfoMultiply49", 1), 
-			GetRegValue("InfoMultiply50", 1), 
-			GetRegValue("InfoMultiply51", 1)
-		};
-
-		/// <summary>
-		/// Indexed like InfoMultiply, 0 to 51. The registry name and the debug text both use the
+		/// Indexed like InfoMultiply, 0 to 80. The registry name and the debug text both use the
 		/// prefix InfoDivideBy rather than the accessor's name.
 		/// </summary>
 		public static int InfoDivide(int index)
@@ -439,65 +201,6 @@ namespace BattConfig
 			infoDivide[index] = 
 				SetRegValue("InfoDivideBy" + index, value, infoDivide[index]);
 		}
-		/// <summary>
-		/// As with infoMultiply, slot 0 is a fixed starting 1, and slots 1 to 51 fall back to 1.
-		/// </summary>
-		private static int[] infoDivide =
-		{
-			1, 
-			GetRegValue("InfoDivideBy1", 1), 
-			GetRegValue("InfoDivideBy2", 1), 
-			GetRegValue("InfoDivideBy3", 1), 
-			GetRegValue("InfoDivideBy4", 1), 
-			GetRegValue("InfoDivideBy5", 1), 
-			GetRegValue("InfoDivideBy6", 1), 
-			GetRegValue("InfoDivideBy7", 1), 
-			GetRegValue("InfoDivideBy8", 1), 
-			GetRegValue("InfoDivideBy9", 1), 
-			GetRegValue("InfoDivideBy10", 1), 
-			GetRegValue("InfoDivideBy11", 1), 
-			GetRegValue("InfoDivideBy12", 1), 
-			GetRegValue("InfoDivideBy13", 1), 
-			GetRegValue("InfoDivideBy14", 1), 
-			GetRegValue("InfoDivideBy15", 1), 
-			GetRegValue("InfoDivideBy16", 1), 
-			GetRegValue("InfoDivideBy17", 1), 
-			GetRegValue("InfoDivideBy18", 1), 
-			GetRegValue("InfoDivideBy19", 1), 
-			GetRegValue("InfoDivideBy20", 1), 
-			GetRegValue("InfoDivideBy21", 1), 
-			GetRegValue("InfoDivideBy22", 1), 
-			GetRegValue("InfoDivideBy23", 1), 
-			GetRegValue("InfoDivideBy24", 1), 
-			GetRegValue("InfoDivideBy25", 1), 
-			GetRegValue("InfoDivideBy26", 1), 
-			GetRegValue("InfoDivideBy27", 1), 
-			GetRegValue("InfoDivideBy28", 1), 
-			GetRegValue("InfoDivideBy29", 1), 
-			GetRegValue("InfoDivideBy30", 1), 
-			GetRegValue("InfoDivideBy31", 1), 
-			GetRegValue("InfoDivideBy32", 1), 
-			GetRegValue("InfoDivideBy33", 1), 
-			GetRegValue("InfoDivideBy34", 1), 
-			GetRegValue("InfoDivideBy35", 1), 
-			GetRegValue("InfoDivideBy36", 1), 
-			GetRegValue("InfoDivideBy37", 1), 
-			GetRegValue("InfoDivideBy38", 1), 
-			GetRegValue("InfoDivideBy39", 1), 
-			GetRegValue("InfoDivideBy40", 1), 
-			GetRegValue("InfoDivideBy41", 1), 
-			GetRegValue("InfoDivideBy42", 1), 
-			GetRegValue("InfoDivideBy43", 1), 
-			GetRegValue("InfoDivideBy44", 1), 
-			GetRegValue("InfoDivideBy45", 1), 
-			GetRegValue("InfoDivideBy46", 1), 
-			GetRegValue("InfoDivideBy47", 1), 
-			GetRegValue("InfoDivideBy48", 1), 
-			GetRegValue("InfoDivideBy49", 1), 
-			GetRegValue("InfoDivideBy50", 1), 
-			GetRegValue("InfoDivideBy51", 1)
-		};
-
 		/// <summary>
 		/// Every scalar property follows this pattern: a cached field read once at type
 		/// initialization, and a setter that writes the registry and then keeps whatever
@@ -584,27 +287,6 @@ namespace BattConfig
 		private static string taskBarWindowName = GetRegValue("TaskBarWindowName", "");
 
 		/// <summary>
-		/// Trimmed on set, and an empty string when nothing is stored.
-		/// </summary>
-		public static string BattClockPressCommand
-		{
-			set
-			{
-				battClockPressCommand = SetRegValue("BattClockPressCommand", value.Trim(), battClockPressCommand);
-			}
-			get
-			{
-				if (BCLog.LogDebug)
-				{
-					BCLog.Debug("battClockPressCommand=" + battClockPressCommand);
-				}
-				return battClockPressCommand;
-			}
-		}
-		private static string battClockPressCommand = GetRegValue("BattClockPressCommand", "");
-
-
-		/// <summary>
 		/// Goes through the bool overloads, which keep the flag in the registry as DWORD 1 or 0.
 		/// That is also how it appears in an export.
 		/// </summary>
@@ -663,119 +345,6 @@ namespace BattConfig
 		private static int detectBackgroundY = GetRegValue("DetectBackgroundY", 24);
 
 		/// <summary>
-		/// Falls back to -96 when unset. Values are signed ints, so negative numbers survive the
-		/// registry round trip and the export text, where int.Parse reads "-96" back as -96.
-		/// </summary>
-		public static int ClockX
-		{
-			set
-			{
-				clockX = SetRegValue("ClockX", value, clockX);
-			}
-			get
-			{
-				if (BCLog.LogDebug)
-				{
-					BCLog.Debug("clockX=" + clockX);
-				}
-				return clockX;
-			}
-		}
-		private static int clockX = GetRegValue("ClockX", -96);
-
-		public static int ClockY
-		{
-			set
-			{
-				clockY = SetRegValue("ClockY", value, clockY);
-			}
-			get
-			{
-				if (BCLog.LogDebug)
-				{
-					BCLog.Debug("clockY=" + clockY);
-				}
-				return clockY;
-			}
-		}
-		private static int clockY = GetRegValue("ClockY", 0);
-
-		/// <summary>
-		/// Width and height both fall back to 48.
-		/// </summary>
-		public static int ClockWidth
-		{
-			set
-			{
-				clockWidth = SetRegValue("ClockWidth", value, clockWidth);
-			}
-			get
-			{
-				if (BCLog.LogDebug)
-				{
-					BCLog.Debug("clockWidth=" + clockWidth);
-				}
-				return clockWidth;
-			}
-		}
-		private static int clockWidth = GetRegValue("ClockWidth", 48);
-
-		public static int ClockHeight
-		{
-			set
-			{
-				clockHeight = SetRegValue("ClockHeight", value, clockHeight);
-			}
-			get
-			{
-				if (BCLog.LogDebug)
-				{
-					BCLog.Debug("clockHeight=" + clockHeight);
-				}
-				return clockHeight;
-			}
-		}
-		private static int clockHeight = GetRegValue("ClockHeight", 48);
-
-		/// <summary>
-		/// Kept under the registry name BattClockInfoRows, with a default of 1. Unlike the other
-		/// getters, this one calls BCLog.Debug without checking BCLog.LogDebug first.
-		/// </summary>
-		public static int Rows
-		{
-			set
-			{
-				rows = SetRegValue("BattClockInfoRows", value, rows);
-			}
-			get
-			{
-				BCLog.Debug("rows=" + rows);
-				return rows;
-			}
-		}
-		private static int rows = GetRegValue("BattClockInfoRows", 1);
-
-		/// <summary>
-		/// Kept under BattClockInfoColumns, with a default of 2.
-		/// </summary>
-		public static int Columns
-		{
-			set
-			{
-				columns = SetRegValue("BattClockInfoColumns", value, columns);
-			}
-			get
-			{
-				if (BCLog.LogDebug)
-				{
-					BCLog.Debug("columns=" + columns);
-				}
-				return columns;
-			}
-		}
-		private static int columns = GetRegValue("BattClockInfoColumns", 2);
-
-		/// <summary>
 		/// This property is read-only and is loaded once from FontsAvailableCount, falling back to
 		/// 0. Nothing in this class writes that value, and a later change to it in the registry is
 		/// not seen here while the process runs.
@@ -790,24 +359,6 @@ namespace BattConfig
 				}
 				return fontsAvailableCount;
 			}
-		}
-		private static int fontsAvailableCount = GetRegValue("FontsAvailableCount", 0);
-
-		/// <summary>
-		/// Unlike the cached settings, this reads fontsAvailable plus count from the registry on
-		/// every call and falls back to Tahoma. Nothing is cached or written back, so the result
-		/// always reflects the registry's current content.
-		/// </summary>
-		public static string FontsAvailable(int count)
-		{
-			string value = GetRegValue("fontsAvailable" + count, "Tahoma");
-			if (BCLog.LogDebug)
-			{
-				BCLog.Debug("fontsAvailable" + count + "=" +
-					value);
-			}
-			// not storing in registry...
-			return value;
 		}
 
 		/// <summary>
@@ -928,78 +479,6 @@ namespace BattConfig
 			}
 		}
 		private static string clockBackImage = GetRegValue("ClockBackImage", "");
-
-		/// <summary>
-		/// The Landscape values mirror the portrait layout values under names ending in Landscape,
-		/// with the same defaults: -96, 0, 48 and 48.
-		/// </summary>
-		public static int ClockXLandscape
-		{
-			set
-			{
-				clockXLandscape = SetRegValue("ClockXLandscape", value, clockXLandscape);
-			}
-			get
-			{
-				if (BCLog.LogDebug)
-				{
-					BCLog.Debug("clockXLandscape=" + clockXLandscape);
-				}
-				return clockXLandscape;
-			}
-		}
-		private static int clockXLandscape = GetRegValue("ClockXLandscape", -96);
-
-		public static int ClockYLandscape
-		{
-			set
-			{
-				clockYLandscape = SetRegValue("ClockYLandscape", value, clockYLandscape);
-			}
-			get
-			{
-				if (BCLog.LogDebug)
-				{
-					BCLog.Debug("clockYLandscape=" + clockYLandscape);
-				}
-				return clockYLandscape;
-			}
-		}
-		private static int clockYLandscape = GetRegValue("ClockYLandscape", 0);
-
-		public static int ClockWidthLandscape
-		{
-			set
-			{
-				clockWidthLandscape = SetRegValue("ClockWidthLandscape", value, clockWidthLandscape);
-			}
-			get
-			{
-				if (BCLog.LogDebug)
-				{
-					BCLog.Debug("clockWidthLandscape=" + clockWidthLandscape);
-				}
-				return clockWidthLandscape;
-			}
-		}
-		private static int clockWidthLandscape = GetRegValue("ClockWidthLandscape", 48);
-
-		public static int ClockHeightLandscape
-		{
-			set
-			{
-				clockHeightLandscape = SetRegValue("ClockHeightLandscape", value, clockHeightLandscape);
-			}
-			get
-			{
-				if (BCLog.LogDebug)
-				{
-					BCLog.Debug("clockHeightLandscape=" + clockHeightLandscape);
-				}
-				return clockHeightLandscape;
-			}
-		}
-		private static int clockHeightLandscape = GetRegValue("ClockHeightLandscape", 48);
 
 		/// <summary>
 		/// Mirrors FontSize: index 1 to 12, slot index-1, and a default of 16, stored under
@@ -1126,7 +605,7 @@ namespace BattConfig
 		};
 
 		/// <summary>
-		/// Index runs from 1 to 6 (MAX_REGKEYS) and maps to slot index-1. The text is stored as
+		/// Index runs from 1 to 12 (MAX_REGKEYS) and maps to slot index-1. The text is stored as
 		/// given, without trimming.
 		/// </summary>
 		public static string RegKey (int index)
@@ -1142,18 +621,8 @@ namespace BattConfig
 			regKey[index-1] = 
 				SetRegValue("RegKey" + index, value, regKey[index-1]);
 		}
-		private static string[] regKey = 
-		{
-			GetRegValue("RegKey1", ""),
-			GetRegValue("RegKey2", ""),
-			GetRegValue("RegKey3", ""),
-			GetRegValue("RegKey4", ""),
-			GetRegValue("RegKey5", ""),
-			GetRegValue("RegKey6", "")
-		};
-
 		/// <summary>
-		/// This is 0-based like InfoMultiply: index 0 to 51 maps straight to the slot and to the
+		/// This is 0-based like InfoMultiply: index 0 to 80 maps straight to the slot and to the
 		/// value Format plus index, so Format(0) is loaded from Format0.
 		/// </summary>
 		public static string Format (int index)
@@ -1169,68 +638,289 @@ namespace BattConfig
 			format[index] = 
 				SetRegValue("Format" + index, value, format[index]);
 		}
-		private static string[] format = 
-		{
-			GetRegValue("Format0", ""),
-			GetRegValue("Format1", ""),
-			GetRegValue("Format2", ""),
-			GetRegValue("Format3", ""),
-			GetRegValue("Format4", ""),
-			GetRegValue("Format5", ""),
-			GetRegValue("Format6", ""),
-			GetRegValue("Format7", ""),
-			GetRegValue("Format8", ""),
-			GetRegValue("Format9", ""),
-			GetRegValue("Format10", ""),
-			GetRegValue("Format11", ""),
-			GetRegValue("Format12", ""),
-			GetRegValue("Format13", ""),
-			GetRegValue("Format14", ""),
-			GetRegValue("Format15", ""),
-			GetRegValue("Format16", ""),
-			GetRegValue("Format17", ""),
-			GetRegValue("Format18", ""),
-			GetRegValue("Format19", ""),
-			GetRegValue("Format20", ""),
-			GetRegValue("Format21", ""),
-			GetRegValue("Format22", ""),
-			GetRegValue("Format23", ""),
-			GetRegValue("Format24", ""),
-			GetRegValue("Format25", ""),
-			GetRegValue("Format26", ""),
-			GetRegValue("Format27", ""),
-			GetRegValue("Format28", ""),
-			GetRegValue("Format29", ""),
-			GetRegValue("Format30", ""),
-			GetRegValue("Format31", ""),
-			GetRegValue("Format32", ""),
-			GetRegValue("Format33", ""),
-			GetRegValue("Format34", ""),
-			GetRegValue("Format35", ""),
-			GetRegValue("Format36", ""),
-			GetRegValue("Format37", ""),
-			GetRegValue("Format38", ""),
-			GetRegValue("Format39", ""),
-			GetRegValue("Format40", ""),
-			GetRegValue("Format41", ""),
-			GetRegValue("Format42", ""),
-			GetRegValue("Format43", ""),
-			GetRegValue("Format44", ""),
-			GetRegValue("Format45", ""),
-			GetRegValue("Format46", ""),
-			GetRegValue("Format47", ""),
-			GetRegValue("Format48", ""),
-			GetRegValue("Format49", ""),
-			GetRegValue("Format50", ""),
-			GetRegValue("Format51", "")
-		};
-
 		private static string[] formatString =
 		{
 			GetRegValue("FormatString1",  ""), 
 			GetRegValue("FormatString2",  ""), 
 			GetRegValue("FormatString3",  "")
 		};
+
+		/// <summary>
+		/// FormatString1 to FormatString3 are kept in formatString, slots 0 to 2, as given,
+		/// without trimming. They default to an empty string.
+		/// </summary>
+		public static string FormatString1
+		{
+			set
+			{
+				formatString[0] = SetRegValue("FormatString1", value, formatString[0]);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("formatString1=" + formatString[0]);
+				}
+				return formatString[0];
+			}
+		}
+
+		public static string FormatString2
+		{
+			set
+			{
+				formatString[1] = SetRegValue("FormatString2", value, formatString[1]);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("formatString2=" + formatString[1]);
+				}
+				return formatString[1];
+			}
+		}
+
+		public static string FormatString3
+		{
+			set
+			{
+				formatString[2] = SetRegValue("FormatString3", value, formatString[2]);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("formatString3=" + formatString[2]);
+				}
+				return formatString[2];
+			}
+		}
+
+		/// <summary>
+		/// The indicator texts are each stored under their own name, as given, without trimming.
+		/// They default to an empty string.
+		/// </summary>
+		public static string IndicatorTimeSeparator
+		{
+			set
+			{
+				indicatorTimeSeparator = SetRegValue("IndicatorTimeSeparator", value, indicatorTimeSeparator);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("indicatorTimeSeparator=" + indicatorTimeSeparator);
+				}
+				return indicatorTimeSeparator;
+			}
+		}
+		private static string indicatorTimeSeparator = GetRegValue("IndicatorTimeSeparator", "");
+
+		public static string IndicatorDateSeparator
+		{
+			set
+			{
+				indicatorDateSeparator = SetRegValue("IndicatorDateSeparator", value, indicatorDateSeparator);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("indicatorDateSeparator=" + indicatorDateSeparator);
+				}
+				return indicatorDateSeparator;
+			}
+		}
+		private static string indicatorDateSeparator = GetRegValue("IndicatorDateSeparator", "");
+
+		public static string IndicatorOnBattery
+		{
+			set
+			{
+				indicatorOnBattery = SetRegValue("IndicatorOnBattery", value, indicatorOnBattery);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("indicatorOnBattery=" + indicatorOnBattery);
+				}
+				return indicatorOnBattery;
+			}
+		}
+		private static string indicatorOnBattery = GetRegValue("IndicatorOnBattery", "");
+
+		public static string IndicatorOnPower
+		{
+			set
+			{
+				indicatorOnPower = SetRegValue("IndicatorOnPower", value, indicatorOnPower);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("indicatorOnPower=" + indicatorOnPower);
+				}
+				return indicatorOnPower;
+			}
+		}
+		private static string indicatorOnPower = GetRegValue("IndicatorOnPower", "");
+
+		public static string IndicatorMemory
+		{
+			set
+			{
+				indicatorMemory = SetRegValue("IndicatorMemory", value, indicatorMemory);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("indicatorMemory=" + indicatorMemory);
+				}
+				return indicatorMemory;
+			}
+		}
+		private static string indicatorMemory = GetRegValue("IndicatorMemory", "");
+
+		public static string IndicatorMemoryMB
+		{
+			set
+			{
+				indicatorMemoryMB = SetRegValue("IndicatorMemoryMB", value, indicatorMemoryMB);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("indicatorMemoryMB=" + indicatorMemoryMB);
+				}
+				return indicatorMemoryMB;
+			}
+		}
+		private static string indicatorMemoryMB = GetRegValue("IndicatorMemoryMB", "");
+
+		public static string IndicatorBatteryTemperature
+		{
+			set
+			{
+				indicatorBatteryTemperature = SetRegValue("IndicatorBatteryTemperature", value, indicatorBatteryTemperature);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("indicatorBatteryTemperature=" + indicatorBatteryTemperature);
+				}
+				return indicatorBatteryTemperature;
+			}
+		}
+		private static string indicatorBatteryTemperature = GetRegValue("IndicatorBatteryTemperature", "");
+
+		public static string IndicatorBatteryCurrent
+		{
+			set
+			{
+				indicatorBatteryCurrent = SetRegValue("IndicatorBatteryCurrent", value, indicatorBatteryCurrent);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("indicatorBatteryCurrent=" + indicatorBatteryCurrent);
+				}
+				return indicatorBatteryCurrent;
+			}
+		}
+		private static string indicatorBatteryCurrent = GetRegValue("IndicatorBatteryCurrent", "");
+
+		public static string IndicatorBatteryVoltage
+		{
+			set
+			{
+				indicatorBatteryVoltage = SetRegValue("IndicatorBatteryVoltage", value, indicatorBatteryVoltage);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("indicatorBatteryVoltage=" + indicatorBatteryVoltage);
+				}
+				return indicatorBatteryVoltage;
+			}
+		}
+		private static string indicatorBatteryVoltage = GetRegValue("IndicatorBatteryVoltage", "");
+
+		public static string IndicatorCPU
+		{
+			set
+			{
+				indicatorCPU = SetRegValue("IndicatorCPU", value, indicatorCPU);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("indicatorCPU=" + indicatorCPU);
+				}
+				return indicatorCPU;
+			}
+		}
+		private static string indicatorCPU = GetRegValue("IndicatorCPU", "");
+
+		public static string RegKey1Indicator
+		{
+			set
+			{
+				regKey1Indicator = SetRegValue("RegKey1Indicator", value, regKey1Indicator);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("regKey1Indicator=" + regKey1Indicator);
+				}
+				return regKey1Indicator;
+			}
+		}
+		private static string regKey1Indicator = GetRegValue("RegKey1Indicator", "");
+
+		public static string RegKey2Indicator
+		{
+			set
+			{
+				regKey2Indicator = SetRegValue("RegKey2Indicator", value, regKey2Indicator);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("regKey2Indicator=" + regKey2Indicator);
+				}
+				return regKey2Indicator;
+			}
+		}
+		private static string regKey2Indicator = GetRegValue("RegKey2Indicator", "");
+
+		public static string RegKey3Indicator
+		{
+			set
+			{
+				regKey3Indicator = SetRegValue("RegKey3Indicator", value, regKey3Indicator);
+			}
+			get
+			{
+				if (BCLog.LogDebug)
+				{
+					BCLog.Debug("regKey3Indicator=" + regKey3Indicator);
+				}
+				return regKey3Indicator;
+			}
+		}
+		private static string regKey3Indicator = GetRegValue("RegKey3Indicator", "");
 
 		/// <summary>
 		/// The registry names put the level second (ThresholdLow) while the backing fields put it
@@ -2053,9 +1743,9 @@ namespace BattConfig
 			}
 
 			// The export file sits next to the running executable, in the directory taken from the
-			// assembly's CodeBase.
+			// assembly's Location.
 			string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().
-				GetName().CodeBase);
+				Location);
 			string filename = path + "\\BattClock.reg.txt";
 			try
 			{
@@ -2114,7 +1804,7 @@ namespace BattConfig
 
 			// Reads from the same directory and file name that Export writes to.
 			string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().
-				GetName().CodeBase);
+				Location);
 			try
 			{
 				string filename = path + "\\BattClock.reg.txt";
@@ -2238,7 +1928,7 @@ namespace BattConfig
 		/// <param name="value">Value to set.</param>
 		/// <param name="currenValue">currenValue</param>
 		/// <returns>value value</returns>
-		private static int SetRegValue(string name, int value, int currentValue)
+		public static int SetRegValue(string name, int value, int currentValue)
 		{
 			// Same write-always, flag-on-change rule as the bool overload. The int is stored as a
 			// DWORD.
@@ -2303,7 +1993,7 @@ namespace BattConfig
 			// code for no lock
 			if (lockSettingsKey == null)
 			{
-				// OpenSubKey gives null when the key does not exist, so without it every read
+				// Without the key every read
 				// returns its default.
 				return value;
 			}
