@@ -19,7 +19,7 @@ namespace BattConfig
     /// <summary>
     /// Summary description for BCColorsForm.
     /// </summary>
-    public class BCColorsForm : System.Windows.Forms.Form, BCIForm
+    public partial class BCColorsForm : System.Windows.Forms.Form, BCIForm
     {
         /// <summary>
         /// The one cached form returned by GetInstance; OnFormInstanceClosed sets it back to null.
@@ -27,9 +27,9 @@ namespace BattConfig
         private static BCColorsForm instance;
 
         /// <summary>
-        /// Static flag read by every instance: Init skips its body when it is true, and AutoSave
-        /// does nothing while it is false. Only Init sets it true, and nothing shown sets it back
-        /// to false.
+        /// Static flag read by every instance: Init only calls FillInfo when it is true, and AutoSave
+        /// does nothing while it is false. Init and FillInfo set it true; only FillInfo sets it back
+        /// to false, while it fills the row controls.
         /// </summary>
         private static bool initialized;
         /// <summary>
@@ -98,12 +98,13 @@ namespace BattConfig
         /// <summary>
         /// Loads the four thresholds into the text boxes and sets each colour button's text colour
         /// from BCSettings. The background and gradient buttons also take their back colour from
-        /// the two background settings.
+        /// the two background settings. It then shows row 1 in the row controls (FillInfo).
         /// </summary>
         private void Init()
         {
             if (initialized)
             {
+                FillInfo();
                 return;
             }
             try
@@ -137,6 +138,11 @@ namespace BattConfig
                 buttonColourLow.ForeColor = BCSettings.ColorFromArgb(BCSettings.ThresholdLowColor);
                 buttonColourMedium.ForeColor = BCSettings.ColorFromArgb(BCSettings.ThresholdMediumColor);
                 buttonColourHigh.ForeColor = BCSettings.ColorFromArgb(BCSettings.ThresholdHighColor);
+
+                BCContentForm bcContentFrm = BCContentForm.GetInstance();
+
+                selectionInfo = 1;
+                FillInfo();
             }
             catch (Exception e)
             {
@@ -149,7 +155,7 @@ namespace BattConfig
         }
 
         /// <summary>
-        /// Init is a no-op once the static flag is set, so after the first load this mostly just
+        /// Init only calls FillInfo once the static flag is set, so after the first load this mostly just
         /// shows the form.
         /// </summary>
         public void InitAndShow()
@@ -179,7 +185,8 @@ namespace BattConfig
         /// <summary>
         /// Parses the four threshold boxes into BCSettings. It then refreshes every colour button
         /// from BCSettings, where the picker handlers have already stored their result, and finally
-        /// calls BCSettings.AutoSave. It returns at once until Init has set the flag.
+        /// calls BCSettings.AutoSave and then FillInfo. It returns at once until Init has set the flag.
+        /// The selected row's low and high values are stored along with the thresholds.
         /// </summary>
         private void AutoSave()
         {
@@ -201,6 +208,11 @@ namespace BattConfig
                 BCSettings.ThresholdMedium = BCSettings.String2Int(numericUpDownMedium.Text);
                 BCSettings.ThresholdLowMemory = BCSettings.String2Int(numericUpDownLowMemory.Text);
                 BCSettings.ThresholdMediumMemory = BCSettings.String2Int(numericUpDownMediumMemory.Text);
+
+                int battClockInfo = BCSettings.BattClockInfo(selectionInfo);
+
+                BCSettings.ColorHighValue(battClockInfo, BCSettings.String2Int(numericUpDownHigh.Text));
+                BCSettings.ColorLowValue(battClockInfo, BCSettings.String2Int(numericUpDownLowValue.Text));
 
                 buttonBackground.BackColor = BCSettings.ColorFromArgb(BCSettings.ClockBackground);
                 buttonBackground.ForeColor = BCSettings.ColorFromArgb(BCSettings.ClockForeground(1));
@@ -224,6 +236,8 @@ namespace BattConfig
                 buttonColourMedium.ForeColor = BCSettings.ColorFromArgb(BCSettings.ThresholdMediumColor);
                 buttonColourHigh.ForeColor = BCSettings.ColorFromArgb(BCSettings.ThresholdHighColor);
                 BCSettings.AutoSave();
+
+                FillInfo();
             }
             catch (Exception e)
             {
@@ -247,7 +261,6 @@ namespace BattConfig
             BCPicker cp = BCSettings.GetBCPicker();
             cp.BehindColor = BCSettings.ColorFromArgb(color);
             cp.SetInitialized(what);
-            cp.Show();
             this.Hide();
             cp.ShowDialog();
             this.Show();
@@ -330,6 +343,27 @@ namespace BattConfig
             this.buttonColor9 = new SmartControl.SmartButton();
             this.inputPanel1 = new Microsoft.WindowsCE.Forms.InputPanel();
             this.panelSIP = new System.Windows.Forms.Panel();
+            this.smartButtonInfoText = new SmartControl.SmartButton();
+            this.smartButtonInfoNumber = new SmartControl.SmartButton();
+            this.buttonRow1Down = new SmartControl.SmartButton();
+            this.buttonRow1Up = new SmartControl.SmartButton();
+            this.buttonHighDown = new SmartControl.SmartButton();
+            this.buttonHighUp = new SmartControl.SmartButton();
+            this.numericUpDownHigh = new System.Windows.Forms.TextBox();
+            this.numericUpDownLowValue = new System.Windows.Forms.TextBox();
+            this.buttonLowDown = new SmartControl.SmartButton();
+            this.buttonLowUp = new SmartControl.SmartButton();
+            this.smartButtonColourHigh = new SmartControl.SmartButton();
+            this.smartButtonColourMedium = new SmartControl.SmartButton();
+            this.smartButtonColourLow = new SmartControl.SmartButton();
+            this.smartButtonSoundLow = new SmartControl.SmartButton();
+            this.smartButtonSoundMedium = new SmartControl.SmartButton();
+            this.smartButtonSoundHigh = new SmartControl.SmartButton();
+            this.smartButtonVibrateHigh = new SmartControl.SmartButton();
+            this.smartButtonVibrateMedium = new SmartControl.SmartButton();
+            this.smartButtonVibrateLow = new SmartControl.SmartButton();
+            this.labelSound = new System.Windows.Forms.Label();
+            this.labelVibrate = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // mainMenu1
@@ -612,6 +646,170 @@ namespace BattConfig
             resources.ApplyResources(this.panelSIP, "panelSIP");
             this.panelSIP.Name = "panelSIP";
             // 
+            // smartButtonInfoText
+            // 
+            this.smartButtonInfoText.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.smartButtonInfoText, "smartButtonInfoText");
+            this.smartButtonInfoText.ForeColor = System.Drawing.Color.White;
+            this.smartButtonInfoText.Name = "smartButtonInfoText";
+            // 
+            // smartButtonInfoNumber
+            // 
+            this.smartButtonInfoNumber.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.smartButtonInfoNumber, "smartButtonInfoNumber");
+            this.smartButtonInfoNumber.ForeColor = System.Drawing.Color.White;
+            this.smartButtonInfoNumber.Name = "smartButtonInfoNumber";
+            // 
+            // buttonRow1Down
+            // 
+            this.buttonRow1Down.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.buttonRow1Down, "buttonRow1Down");
+            this.buttonRow1Down.ForeColor = System.Drawing.Color.White;
+            this.buttonRow1Down.Name = "buttonRow1Down";
+            this.buttonRow1Down.Click +=new EventHandler(buttonRow1Down_Click);
+            // 
+            // buttonRow1Up
+            // 
+            this.buttonRow1Up.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.buttonRow1Up, "buttonRow1Up");
+            this.buttonRow1Up.ForeColor = System.Drawing.Color.White;
+            this.buttonRow1Up.Name = "buttonRow1Up";
+            this.buttonRow1Up.Click +=new EventHandler(buttonRow1Up_Click);
+            // 
+            // buttonHighDown
+            // 
+            this.buttonHighDown.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.buttonHighDown, "buttonHighDown");
+            this.buttonHighDown.ForeColor = System.Drawing.Color.White;
+            this.buttonHighDown.Name = "buttonHighDown";
+            this.buttonHighDown.Click +=new EventHandler(buttonHighDown_Click);
+            // 
+            // buttonHighUp
+            // 
+            this.buttonHighUp.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.buttonHighUp, "buttonHighUp");
+            this.buttonHighUp.ForeColor = System.Drawing.Color.White;
+            this.buttonHighUp.Name = "buttonHighUp";
+            this.buttonHighUp.Click +=new EventHandler(buttonHighUp_Click);
+            // 
+            // numericUpDownHigh
+            // 
+            this.numericUpDownHigh.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.numericUpDownHigh, "numericUpDownHigh");
+            this.numericUpDownHigh.ForeColor = System.Drawing.Color.White;
+            this.numericUpDownHigh.Name = "numericUpDownHigh";
+            this.numericUpDownHigh.KeyUp += new KeyEventHandler(numericUpDown_KeyUp);
+            // 
+            // numericUpDownLowValue
+            // 
+            this.numericUpDownLowValue.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.numericUpDownLowValue, "numericUpDownLowValue");
+            this.numericUpDownLowValue.ForeColor = System.Drawing.Color.White;
+            this.numericUpDownLowValue.Name = "numericUpDownLowValue";
+            this.numericUpDownLowValue.KeyUp += new KeyEventHandler(numericUpDown_KeyUp);
+            // 
+            // buttonLowDown
+            // 
+            this.buttonLowDown.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.buttonLowDown, "buttonLowDown");
+            this.buttonLowDown.ForeColor = System.Drawing.Color.White;
+            this.buttonLowDown.Name = "buttonLowDown";
+            this.buttonLowDown.Click +=new EventHandler(buttonLowDown_Click);
+            // 
+            // buttonLowUp
+            // 
+            this.buttonLowUp.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.buttonLowUp, "buttonLowUp");
+            this.buttonLowUp.ForeColor = System.Drawing.Color.White;
+            this.buttonLowUp.Name = "buttonLowUp";
+            this.buttonLowUp.Click +=new EventHandler(buttonLowUp_Click);
+            // 
+            // smartButtonColourHigh
+            // 
+            this.smartButtonColourHigh.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.smartButtonColourHigh, "smartButtonColourHigh");
+            this.smartButtonColourHigh.ForeColor = System.Drawing.Color.White;
+            this.smartButtonColourHigh.Name = "smartButtonColourHigh";
+            this.smartButtonColourHigh.Click +=new EventHandler(smartButtonColourHigh_Click);
+            // 
+            // smartButtonColourMedium
+            // 
+            this.smartButtonColourMedium.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.smartButtonColourMedium, "smartButtonColourMedium");
+            this.smartButtonColourMedium.ForeColor = System.Drawing.Color.White;
+            this.smartButtonColourMedium.Name = "smartButtonColourMedium";
+            this.smartButtonColourMedium.Click +=new EventHandler(smartButtonColourMedium_Click);
+            // 
+            // smartButtonColourLow
+            // 
+            this.smartButtonColourLow.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.smartButtonColourLow, "smartButtonColourLow");
+            this.smartButtonColourLow.ForeColor = System.Drawing.Color.White;
+            this.smartButtonColourLow.Name = "smartButtonColourLow";
+            this.smartButtonColourLow.Click +=new EventHandler(smartButtonColourLow_Click);
+            // 
+            // smartButtonSoundLow
+            // 
+            this.smartButtonSoundLow.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.smartButtonSoundLow, "smartButtonSoundLow");
+            this.smartButtonSoundLow.ForeColor = System.Drawing.Color.White;
+            this.smartButtonSoundLow.Name = "smartButtonSoundLow";
+            this.smartButtonSoundLow.Click += new System.EventHandler(this.smartButtonSoundLow_Click);
+            // 
+            // smartButtonSoundMedium
+            // 
+            this.smartButtonSoundMedium.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.smartButtonSoundMedium, "smartButtonSoundMedium");
+            this.smartButtonSoundMedium.ForeColor = System.Drawing.Color.White;
+            this.smartButtonSoundMedium.Name = "smartButtonSoundMedium";
+            this.smartButtonSoundMedium.Click += new System.EventHandler(this.smartButtonSoundMedium_Click);
+            // 
+            // smartButtonSoundHigh
+            // 
+            this.smartButtonSoundHigh.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.smartButtonSoundHigh, "smartButtonSoundHigh");
+            this.smartButtonSoundHigh.ForeColor = System.Drawing.Color.White;
+            this.smartButtonSoundHigh.Name = "smartButtonSoundHigh";
+            this.smartButtonSoundHigh.Click += new System.EventHandler(this.smartButtonSoundHigh_Click);
+            // 
+            // smartButtonVibrateHigh
+            // 
+            this.smartButtonVibrateHigh.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.smartButtonVibrateHigh, "smartButtonVibrateHigh");
+            this.smartButtonVibrateHigh.ForeColor = System.Drawing.Color.White;
+            this.smartButtonVibrateHigh.Name = "smartButtonVibrateHigh";
+            this.smartButtonVibrateHigh.Click += new System.EventHandler(this.smartButtonVibrateHigh_Click);
+            // 
+            // smartButtonVibrateMedium
+            // 
+            this.smartButtonVibrateMedium.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.smartButtonVibrateMedium, "smartButtonVibrateMedium");
+            this.smartButtonVibrateMedium.ForeColor = System.Drawing.Color.White;
+            this.smartButtonVibrateMedium.Name = "smartButtonVibrateMedium";
+            this.smartButtonVibrateMedium.Click += new System.EventHandler(this.smartButtonVibrateMedium_Click);
+            // 
+            // smartButtonVibrateLow
+            // 
+            this.smartButtonVibrateLow.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.smartButtonVibrateLow, "smartButtonVibrateLow");
+            this.smartButtonVibrateLow.ForeColor = System.Drawing.Color.White;
+            this.smartButtonVibrateLow.Name = "smartButtonVibrateLow";
+            this.smartButtonVibrateLow.Click += new System.EventHandler(this.smartButtonVibrateLow_Click);
+            // 
+            // labelSound
+            // 
+            this.labelSound.BackColor = Color.Black;
+            resources.ApplyResources(this.labelSound, "labelSound");
+            this.labelSound.ForeColor = Color.White;
+            this.labelSound.Name = "labelSound";
+            // 
+            // labelVibrate
+            // 
+            this.labelVibrate.BackColor = Color.Black;
+            resources.ApplyResources(this.labelVibrate, "labelVibrate");
+            this.labelVibrate.ForeColor = Color.White;
+            this.labelVibrate.Name = "labelVibrate";
+            // 
             // BCColorsForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(192F, 192F);
@@ -653,6 +851,27 @@ namespace BattConfig
             this.Controls.Add(this.buttonColourLow);
             this.Controls.Add(this.buttonColor1);
             this.Controls.Add(this.buttonBackground);
+            this.Controls.Add(this.labelVibrate);
+            this.Controls.Add(this.labelSound);
+            this.Controls.Add(this.smartButtonVibrateHigh);
+            this.Controls.Add(this.smartButtonVibrateMedium);
+            this.Controls.Add(this.smartButtonVibrateLow);
+            this.Controls.Add(this.smartButtonSoundHigh);
+            this.Controls.Add(this.smartButtonSoundMedium);
+            this.Controls.Add(this.smartButtonSoundLow);
+            this.Controls.Add(this.buttonHighDown);
+            this.Controls.Add(this.buttonHighUp);
+            this.Controls.Add(this.numericUpDownHigh);
+            this.Controls.Add(this.numericUpDownLowValue);
+            this.Controls.Add(this.buttonLowDown);
+            this.Controls.Add(this.buttonLowUp);
+            this.Controls.Add(this.smartButtonColourHigh);
+            this.Controls.Add(this.smartButtonColourMedium);
+            this.Controls.Add(this.smartButtonColourLow);
+            this.Controls.Add(this.smartButtonInfoText);
+            this.Controls.Add(this.smartButtonInfoNumber);
+            this.Controls.Add(this.buttonRow1Down);
+            this.Controls.Add(this.buttonRow1Up);
             this.ForeColor = System.Drawing.Color.White;
             this.Menu = this.mainMenu1;
             this.MinimizeBox = false;

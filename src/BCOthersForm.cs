@@ -1,5 +1,5 @@
 /*
- * Loads the battery monitor's settings from BCSettings into text boxes and a checkbox, and lets
+ * Loads the battery monitor's settings from BCSettings into text boxes and checkboxes, and lets
  * the user change numbers with up/down buttons or by typing. Every change goes back through
  * AutoSave, which copies all fields into BCSettings and persists them. GetInstance keeps at most
  * one form alive at a time. The static initialized flag keeps AutoSave off until the controls have
@@ -14,13 +14,13 @@ using Microsoft.WindowsCE.Forms;
 
 namespace BattConfig
 {
-    public class BCOthersForm : System.Windows.Forms.Form, BCIForm
+    public partial class BCOthersForm : System.Windows.Forms.Form, BCIForm
     {
         // Singleton stuff
         static BCOthersForm instance;
         /// <summary>
-        /// Static, so it is shared by every instance. Nothing shown sets it back to false once Init
-        /// has finished.
+        /// Static, so it is shared by every instance. Only FillInfo sets it back to false once Init
+        /// has finished, while it fills the list's controls.
         /// </summary>
         static bool initialized;
 
@@ -63,12 +63,6 @@ namespace BattConfig
 
         #endregion
 
-        public BCOthersForm()
-        {
-            InitializeComponent();
-            Init();
-        }
-
         /// <summary>
         /// Copies each setting into its control, turning numbers into text with Int2String. Once
         /// the flag is true, later calls (including the one from InitAndShow) return at once and
@@ -83,14 +77,16 @@ namespace BattConfig
                 // Keeps AutoSave turned off while the controls are being filled.
                 initialized = false;
 
+                checkBoxMonitorScreenOff.Checked = BCSettings.MonitorWithScreenOff;
                 checkBoxDetectBackground.Checked = BCSettings.DetectBackground;
                 numericUpDownBackgroundX.Text = BCSettings.Int2String(BCSettings.DetectBackgroundX);
                 numericUpDownBackgroundY.Text = BCSettings.Int2String(BCSettings.DetectBackgroundY);
-                numericUpDownCircularSeconds.Text = BCSettings.Int2String(BCSettings.CircularSeconds);
-                numericUpDownBatteryPoll.Text = BCSettings.Int2String(BCSettings.BatteryPollSeconds);
-                numericUpDownLogToFileSeconds.Text = BCSettings.Int2String(BCSettings.LogToFileSeconds);
+                numericUpDownCircularSeconds.Text = BCSettings.Int2String(GetSeconds(0));
+                numericUpDownBatteryPoll.Text = BCSettings.Int2String(GetSeconds(2));
+                numericUpDownLogToFileSeconds.Text = BCSettings.Int2String(GetSeconds(1));
+                FillInfo();
                 textBoxWindowName.Text = BCSettings.TaskBarWindowName;
-                textBoxBattClockPressCommand.Text = BCSettings.BattClockPressCommand;
+                textBoxBattClockPressCommand.Text = BCSettings.BattClockPressCommand(1);
             }
             catch (Exception exc)
             {
@@ -144,14 +140,16 @@ namespace BattConfig
             }
             try
             {
+                BCSettings.MonitorWithScreenOff = checkBoxMonitorScreenOff.Checked;
                 BCSettings.DetectBackground = checkBoxDetectBackground.Checked;
                 BCSettings.DetectBackgroundX = BCSettings.String2Int(numericUpDownBackgroundX.Text);
                 BCSettings.DetectBackgroundY = BCSettings.String2Int(numericUpDownBackgroundY.Text);
-                BCSettings.CircularSeconds = BCSettings.String2Int(numericUpDownCircularSeconds.Text);
-                BCSettings.BatteryPollSeconds = BCSettings.String2Int(numericUpDownBatteryPoll.Text);
-                BCSettings.LogToFileSeconds = BCSettings.String2Int(numericUpDownLogToFileSeconds.Text);
+                SetSeconds(0, BCSettings.String2Int(numericUpDownCircularSeconds.Text));
+                SetSeconds(2, BCSettings.String2Int(numericUpDownBatteryPoll.Text));
+                SetSeconds(1, BCSettings.String2Int(numericUpDownLogToFileSeconds.Text));
+                SetSeconds(selection, BCSettings.String2Int(numericUpDownSeconds.Text));
                 BCSettings.TaskBarWindowName = textBoxWindowName.Text;
-                BCSettings.BattClockPressCommand = textBoxBattClockPressCommand.Text;
+                BCSettings.BattClockPressCommand(1, textBoxBattClockPressCommand.Text);
 
                 BCSettings.AutoSave();
             }
@@ -267,12 +265,28 @@ namespace BattConfig
         /// <summary>
         /// Wired to the X, Y, poll, circular seconds and window name boxes. The log-to-file box and
         /// the command box are not wired, so text typed there is kept only when some other action
-        /// saves, such as a stepper click or a menu item.
+        /// saves, such as a stepper click or a menu item. The list's interval box is wired too.
         /// </summary>
         private void numericUpDown_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
                 AutoSave();
+        }
+
+        /// <summary>
+        /// Wired to the list's interval box and the three dedicated interval boxes. While the list
+        /// shows the circular, log-to-file or battery-poll seconds, a change in either box is copied
+        /// to the other, so both show the same value and AutoSave stores what the user set last.
+        /// </summary>
+        private void numericUpDown_TextChanged(object sender, System.EventArgs e)
+        {
+            TextBox[] boxes = { numericUpDownCircularSeconds, numericUpDownLogToFileSeconds, numericUpDownBatteryPoll };
+            if (selection >= boxes.Length)
+                return;
+            if (sender == numericUpDownSeconds)
+                boxes[selection].Text = numericUpDownSeconds.Text;
+            else if (sender == boxes[selection])
+                numericUpDownSeconds.Text = boxes[selection].Text;
         }
 
         /// <summary>
@@ -366,6 +380,26 @@ namespace BattConfig
             this.panelSIP = new System.Windows.Forms.Panel();
             this.inputPanel1 = new Microsoft.WindowsCE.Forms.InputPanel();
             this.menuItemNext = new System.Windows.Forms.MenuItem();
+            this.buttonSecondsDown = new SmartControl.SmartButton();
+            this.buttonSecondsUp = new SmartControl.SmartButton();
+            this.labelSeconds = new System.Windows.Forms.Label();
+            this.labelBatteryPollSeconds = new System.Windows.Forms.Label();
+            this.numericUpDownSeconds = new System.Windows.Forms.TextBox();
+            this.labelLogToFileSeconds = new System.Windows.Forms.Label();
+            this.buttonDown = new SmartControl.SmartButton();
+            this.buttonUp = new SmartControl.SmartButton();
+            this.labelDetectBackgroundSeconds = new System.Windows.Forms.Label();
+            this.labelStartUpDelaySeconds = new System.Windows.Forms.Label();
+            this.labelCpuSeconds = new System.Windows.Forms.Label();
+            this.labelCpuSpeedSeconds = new System.Windows.Forms.Label();
+            this.labelFreeMemorySeconds = new System.Windows.Forms.Label();
+            this.labelRegkeyPollSeconds = new System.Windows.Forms.Label();
+            this.labelWifiSeconds = new System.Windows.Forms.Label();
+            this.labelInternetSeconds = new System.Windows.Forms.Label();
+            this.labelFreeDiskspaceSeconds = new System.Windows.Forms.Label();
+            this.labelProcessInfoSeconds = new System.Windows.Forms.Label();
+            this.labelTowerInfoSeconds = new System.Windows.Forms.Label();
+            this.checkBoxMonitorScreenOff = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
             // mainMenu1
@@ -506,6 +540,7 @@ namespace BattConfig
             this.numericUpDownBatteryPoll.ForeColor = System.Drawing.Color.White;
             this.numericUpDownBatteryPoll.Name = "numericUpDownBatteryPoll";
             this.numericUpDownBatteryPoll.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numericUpDown_KeyUp);
+            this.numericUpDownBatteryPoll.TextChanged += new System.EventHandler(this.numericUpDown_TextChanged);
             // 
             // numericUpDownCircularSeconds
             // 
@@ -514,6 +549,7 @@ namespace BattConfig
             this.numericUpDownCircularSeconds.ForeColor = System.Drawing.Color.White;
             this.numericUpDownCircularSeconds.Name = "numericUpDownCircularSeconds";
             this.numericUpDownCircularSeconds.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numericUpDown_KeyUp);
+            this.numericUpDownCircularSeconds.TextChanged += new System.EventHandler(this.numericUpDown_TextChanged);
             // 
             // labelWindowName
             // 
@@ -557,6 +593,7 @@ namespace BattConfig
             resources.ApplyResources(this.numericUpDownLogToFileSeconds, "numericUpDownLogToFileSeconds");
             this.numericUpDownLogToFileSeconds.ForeColor = System.Drawing.Color.White;
             this.numericUpDownLogToFileSeconds.Name = "numericUpDownLogToFileSeconds";
+            this.numericUpDownLogToFileSeconds.TextChanged += new System.EventHandler(this.numericUpDown_TextChanged);
             // 
             // buttonLogToFileDown
             // 
@@ -587,6 +624,153 @@ namespace BattConfig
             // 
             resources.ApplyResources(this.menuItemNext, "menuItemNext");
             this.menuItemNext.Click += new System.EventHandler(this.menuItemNext_Click);
+            // 
+            // buttonSecondsDown
+            // 
+            this.buttonSecondsDown.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.buttonSecondsDown, "buttonSecondsDown");
+            this.buttonSecondsDown.ForeColor = System.Drawing.Color.White;
+            this.buttonSecondsDown.Name = "buttonSecondsDown";
+            this.buttonSecondsDown.Click += new System.EventHandler(this.buttonSecondsDown_Click);
+            // 
+            // buttonSecondsUp
+            // 
+            this.buttonSecondsUp.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.buttonSecondsUp, "buttonSecondsUp");
+            this.buttonSecondsUp.ForeColor = System.Drawing.Color.White;
+            this.buttonSecondsUp.Name = "buttonSecondsUp";
+            this.buttonSecondsUp.Click += new System.EventHandler(this.buttonSecondsUp_Click);
+            // 
+            // labelSeconds
+            // 
+            this.labelSeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelSeconds, "labelSeconds");
+            this.labelSeconds.ForeColor = System.Drawing.Color.White;
+            this.labelSeconds.Name = "labelSeconds";
+            // 
+            // labelBatteryPollSeconds
+            // 
+            this.labelBatteryPollSeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelBatteryPollSeconds, "labelBatteryPollSeconds");
+            this.labelBatteryPollSeconds.ForeColor = System.Drawing.Color.White;
+            this.labelBatteryPollSeconds.Name = "labelBatteryPollSeconds";
+            // 
+            // numericUpDownSeconds
+            // 
+            this.numericUpDownSeconds.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.numericUpDownSeconds, "numericUpDownSeconds");
+            this.numericUpDownSeconds.ForeColor = System.Drawing.Color.White;
+            this.numericUpDownSeconds.Name = "numericUpDownSeconds";
+            this.numericUpDownSeconds.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numericUpDown_KeyUp);
+            this.numericUpDownSeconds.TextChanged += new System.EventHandler(this.numericUpDown_TextChanged);
+            // 
+            // labelLogToFileSeconds
+            // 
+            this.labelLogToFileSeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelLogToFileSeconds, "labelLogToFileSeconds");
+            this.labelLogToFileSeconds.ForeColor = System.Drawing.Color.White;
+            this.labelLogToFileSeconds.Name = "labelLogToFileSeconds";
+            // 
+            // buttonDown
+            // 
+            this.buttonDown.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.buttonDown, "buttonDown");
+            this.buttonDown.ForeColor = System.Drawing.Color.White;
+            this.buttonDown.Name = "buttonDown";
+            this.buttonDown.Click += new System.EventHandler(this.buttonDown_Click);
+            // 
+            // buttonUp
+            // 
+            this.buttonUp.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(64)), ((System.Byte)(64)));
+            resources.ApplyResources(this.buttonUp, "buttonUp");
+            this.buttonUp.ForeColor = System.Drawing.Color.White;
+            this.buttonUp.Name = "buttonUp";
+            this.buttonUp.Click += new System.EventHandler(this.buttonUp_Click);
+            // 
+            // labelDetectBackgroundSeconds
+            // 
+            this.labelDetectBackgroundSeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelDetectBackgroundSeconds, "labelDetectBackgroundSeconds");
+            this.labelDetectBackgroundSeconds.ForeColor = System.Drawing.Color.White;
+            this.labelDetectBackgroundSeconds.Name = "labelDetectBackgroundSeconds";
+            // 
+            // labelStartUpDelaySeconds
+            // 
+            this.labelStartUpDelaySeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelStartUpDelaySeconds, "labelStartUpDelaySeconds");
+            this.labelStartUpDelaySeconds.ForeColor = System.Drawing.Color.White;
+            this.labelStartUpDelaySeconds.Name = "labelStartUpDelaySeconds";
+            // 
+            // labelCpuSeconds
+            // 
+            this.labelCpuSeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelCpuSeconds, "labelCpuSeconds");
+            this.labelCpuSeconds.ForeColor = System.Drawing.Color.White;
+            this.labelCpuSeconds.Name = "labelCpuSeconds";
+            // 
+            // labelCpuSpeedSeconds
+            // 
+            this.labelCpuSpeedSeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelCpuSpeedSeconds, "labelCpuSpeedSeconds");
+            this.labelCpuSpeedSeconds.ForeColor = System.Drawing.Color.White;
+            this.labelCpuSpeedSeconds.Name = "labelCpuSpeedSeconds";
+            // 
+            // labelFreeMemorySeconds
+            // 
+            this.labelFreeMemorySeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelFreeMemorySeconds, "labelFreeMemorySeconds");
+            this.labelFreeMemorySeconds.ForeColor = System.Drawing.Color.White;
+            this.labelFreeMemorySeconds.Name = "labelFreeMemorySeconds";
+            // 
+            // labelRegkeyPollSeconds
+            // 
+            this.labelRegkeyPollSeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelRegkeyPollSeconds, "labelRegkeyPollSeconds");
+            this.labelRegkeyPollSeconds.ForeColor = System.Drawing.Color.White;
+            this.labelRegkeyPollSeconds.Name = "labelRegkeyPollSeconds";
+            // 
+            // labelWifiSeconds
+            // 
+            this.labelWifiSeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelWifiSeconds, "labelWifiSeconds");
+            this.labelWifiSeconds.ForeColor = System.Drawing.Color.White;
+            this.labelWifiSeconds.Name = "labelWifiSeconds";
+            // 
+            // labelInternetSeconds
+            // 
+            this.labelInternetSeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelInternetSeconds, "labelInternetSeconds");
+            this.labelInternetSeconds.ForeColor = System.Drawing.Color.White;
+            this.labelInternetSeconds.Name = "labelInternetSeconds";
+            // 
+            // labelFreeDiskspaceSeconds
+            // 
+            this.labelFreeDiskspaceSeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelFreeDiskspaceSeconds, "labelFreeDiskspaceSeconds");
+            this.labelFreeDiskspaceSeconds.ForeColor = System.Drawing.Color.White;
+            this.labelFreeDiskspaceSeconds.Name = "labelFreeDiskspaceSeconds";
+            // 
+            // labelProcessInfoSeconds
+            // 
+            this.labelProcessInfoSeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelProcessInfoSeconds, "labelProcessInfoSeconds");
+            this.labelProcessInfoSeconds.ForeColor = System.Drawing.Color.White;
+            this.labelProcessInfoSeconds.Name = "labelProcessInfoSeconds";
+            // 
+            // labelTowerInfoSeconds
+            // 
+            this.labelTowerInfoSeconds.BackColor = System.Drawing.Color.Black;
+            resources.ApplyResources(this.labelTowerInfoSeconds, "labelTowerInfoSeconds");
+            this.labelTowerInfoSeconds.ForeColor = System.Drawing.Color.White;
+            this.labelTowerInfoSeconds.Name = "labelTowerInfoSeconds";
+            // 
+            // checkBoxMonitorScreenOff
+            // 
+            this.checkBoxMonitorScreenOff.Checked = true;
+            this.checkBoxMonitorScreenOff.CheckState = System.Windows.Forms.CheckState.Checked;
+            resources.ApplyResources(this.checkBoxMonitorScreenOff, "checkBoxMonitorScreenOff");
+            this.checkBoxMonitorScreenOff.ForeColor = System.Drawing.Color.White;
+            this.checkBoxMonitorScreenOff.Name = "checkBoxMonitorScreenOff";
             // 
             // BCOthersForm
             // 
@@ -622,6 +806,26 @@ namespace BattConfig
             this.Controls.Add(this.buttonXUp);
             this.Controls.Add(this.labelBackgroundY);
             this.Controls.Add(this.labelBackgroundX);
+            this.Controls.Add(this.checkBoxMonitorScreenOff);
+            this.Controls.Add(this.labelTowerInfoSeconds);
+            this.Controls.Add(this.labelProcessInfoSeconds);
+            this.Controls.Add(this.labelFreeDiskspaceSeconds);
+            this.Controls.Add(this.labelInternetSeconds);
+            this.Controls.Add(this.labelWifiSeconds);
+            this.Controls.Add(this.labelRegkeyPollSeconds);
+            this.Controls.Add(this.labelFreeMemorySeconds);
+            this.Controls.Add(this.labelCpuSpeedSeconds);
+            this.Controls.Add(this.labelCpuSeconds);
+            this.Controls.Add(this.labelStartUpDelaySeconds);
+            this.Controls.Add(this.labelDetectBackgroundSeconds);
+            this.Controls.Add(this.buttonDown);
+            this.Controls.Add(this.buttonUp);
+            this.Controls.Add(this.labelLogToFileSeconds);
+            this.Controls.Add(this.numericUpDownSeconds);
+            this.Controls.Add(this.labelBatteryPollSeconds);
+            this.Controls.Add(this.buttonSecondsDown);
+            this.Controls.Add(this.buttonSecondsUp);
+            this.Controls.Add(this.labelSeconds);
             this.ForeColor = System.Drawing.Color.White;
             this.Menu = this.mainMenu1;
             this.MinimizeBox = false;
