@@ -1284,7 +1284,6 @@ namespace BattConfig
                 selector = BCInfoSelectorForm.GetInstance();
             }
             selector.SetText(texts, domainUpDownRowSelectedIndex[row - 1]);
-            selector.Show();
             this.Hide();
             selector.ShowDialog();
             this.Show();

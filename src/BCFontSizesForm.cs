@@ -192,7 +192,6 @@ namespace BattConfig
             if (BCLog.LogDebug) BCLog.Debug("PickFont: " + row);
             if (bcFontPicker == null) bcFontPicker = new BCFontPickerForm();
             bcFontPicker.SetInitialized(row);
-            bcFontPicker.Show();
             this.Hide();
             bcFontPicker.ShowDialog();
             this.Show();

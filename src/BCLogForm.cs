@@ -168,7 +168,6 @@ namespace BattConfig
                 selector = BCInfoSelectorForm.GetInstance();
             }
             selector.SetText(texts, selection);
-            selector.Show();
             this.Hide();
             selector.ShowDialog();
             this.Show();

@@ -66,22 +66,22 @@ namespace BattConfig
                         }
                     }
                 }
-                strm = (System.IO.MemoryStream)executing.GetManifestResourceStream("BattConfig.BCAlpha.png");
+                strm = executing.GetManifestResourceStream("BattConfig.BCAlpha.png");
                 if(strm == null)
                 {
-                    strm = (System.IO.MemoryStream)executing.GetManifestResourceStream("TouchLockAction.BCAlpha.png");
+                    strm = executing.GetManifestResourceStream("TouchLockAction.BCAlpha.png");
                 }
                 if (strm == null)
                 {
                     throw new Exception("Could not find embedded resource BCAlpha.png");
                 }
-                byte[] data = strm.GetBuffer();
+                byte[] data = new System.IO.BinaryReader(strm).ReadBytes((int)strm.Length);
                 uint size = (uint)strm.Length;
                 if (BCLog.LogDebug)
                 {
                     BCLog.Debug("Buffer length: " + size);
                 }
-                BCIImagingFactory pImgFactory = (BCIImagingFactory)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("327ABDA8-072B-11D3-9D7B-0000F81EF32E")));
+                BCIImagingFactory pImgFactory = (BCIImagingFactory)Activator.CreateInstance(Type.GetType("BattConfig.ImagingFactory") ?? Type.GetTypeFromCLSID(new Guid("327ABDA8-072B-11D3-9D7B-0000F81EF32E")));
                 pImgFactory.CreateImageFromBuffer(data, size, BufferDisposalFlag.BufferDisposalFlagNone, out m_imagingImage);
                 if (BCLog.LogDebug)
                 {
@@ -497,7 +497,7 @@ namespace BattConfig
 
         private static object lockObject = new int[0];
         private bool m_pauseChange;
-        private System.IO.MemoryStream strm;
+        private System.IO.Stream strm;
         private bool initialized;
         private int what;
     }

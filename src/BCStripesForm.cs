@@ -878,7 +878,6 @@ namespace BattConfig
 				selector = BCInfoSelectorForm.GetInstance();
 
 			selector.SetText(stripeNumberTexts, selectionStripe);
-			selector.Show();
 
 			this.Hide();
 			selector.ShowDialog();
@@ -906,7 +905,6 @@ namespace BattConfig
 				selector = BCInfoSelectorForm.GetInstance();
 
 			selector.SetText(texts, selection2Index);
-			selector.Show();
 
 			this.Hide();
 			selector.ShowDialog();
@@ -937,7 +935,6 @@ namespace BattConfig
 
 			colorPicker.SetInitialized(what);
 
-			colorPicker.Show();
 
 			this.Hide();
 			colorPicker.ShowDialog();
@@ -1267,7 +1264,6 @@ namespace BattConfig
 
 			bcVibrate.SetInitialized(pattern);
 
-			bcVibrate.Show();
 
 			this.Hide();
 			bcVibrate.ShowDialog();

@@ -409,7 +409,6 @@ namespace BattConfig
                 selector = BCInfoSelectorForm.GetInstance();
             }
             selector.SetText(texts1, selection);
-            selector.Show();
             this.Hide();
             selector.ShowDialog();
             this.Show();
@@ -439,7 +438,6 @@ namespace BattConfig
                 selector = BCInfoSelectorForm.GetInstance();
             }
             selector.SetText(texts2, selection2);
-            selector.Show();
             this.Hide();
             selector.ShowDialog();
             this.Show();
