@@ -119,11 +119,11 @@ namespace BattConfig {
 			bool p = BCActions.IsPortrait();
 			// Stores a size one above the current one and saves with the new name already set. It
 			// then blocks the UI thread for two seconds, stores a size one lower and saves again.
-			BCSettings.FontSize(row, p ? BCSettings.FontSize(row) + 1 : BCSettings.FontSizeLandscape(row) + 1);
+			if (p) BCSettings.FontSize(row, BCSettings.FontSize(row) + 1); else BCSettings.FontSizeLandscape(row, BCSettings.FontSizeLandscape(row) + 1);
 			BCSettings.FontName(row, fName);
 			BCSettings.AutoSave();
 			System.Threading.Thread.Sleep(2000);
-			BCSettings.FontSize(row, p ? BCSettings.FontSize(row) - 1 : BCSettings.FontSizeLandscape(row) - 1);
+			if (p) BCSettings.FontSize(row, BCSettings.FontSize(row) - 1); else BCSettings.FontSizeLandscape(row, BCSettings.FontSizeLandscape(row) - 1);
 			BCSettings.AutoSave();
 		}
 

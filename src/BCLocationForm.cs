@@ -588,7 +588,7 @@ namespace BattConfig
 		{
 			int selectedValue = BCSettings.String2Int(numericUpDownRows.Text);
 			int columnValue = BCSettings.String2Int(numericUpDownColumns.Text);
-			if( (selectedValue * columnValue) < 12 )
+			if( ((selectedValue + 1) * columnValue) <= 12 )
 			{
 				selectedValue++;
 				numericUpDownRows.Text = BCSettings.Int2String(selectedValue);
@@ -600,7 +600,7 @@ namespace BattConfig
 		{
 			int selectedValue = BCSettings.String2Int(numericUpDownColumns.Text);
 			int rowValue = BCSettings.String2Int(numericUpDownRows.Text);
-			if( (rowValue * selectedValue) < 12 )
+			if( (rowValue * (selectedValue + 1)) <= 12 )
 			{
 				selectedValue++;
 				numericUpDownColumns.Text = BCSettings.Int2String(selectedValue);

@@ -1284,7 +1284,7 @@ namespace BattConfig
 
 		private void smartButtonVibrateLow_Click(object sender, EventArgs e)
 		{
-			int i = BCSettings.BattClockInfo(selectionStripe);
+			int i = selectionStripe;
 			i++;
 			string pattern = BCSettings.StripeLowVibrate(i);
 			pattern = VibratePattern(pattern);
@@ -1293,7 +1293,7 @@ namespace BattConfig
 		}
 		private void smartButtonVibrateMedium_Click(object sender, EventArgs e)
 		{
-			int i = BCSettings.BattClockInfo(selectionStripe);
+			int i = selectionStripe;
 			i++;
 			string pattern = BCSettings.StripeMediumVibrate(i);
 			pattern = VibratePattern(pattern);
@@ -1302,7 +1302,7 @@ namespace BattConfig
 		}
 		private void smartButtonVibrateHigh_Click(object sender, EventArgs e)
 		{
-			int i = BCSettings.BattClockInfo(selectionStripe);
+			int i = selectionStripe;
 			i++;
 			string pattern = BCSettings.StripeHighVibrate(i);
 			pattern = VibratePattern(pattern);
