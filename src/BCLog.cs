@@ -68,7 +68,7 @@ namespace BattConfig {
 		private static void Open() {
 			if (logFile == null) {
 				// get application directory
-				string exeAssembly = Assembly.GetExecutingAssembly().GetName().CodeBase;
+				string exeAssembly = Assembly.GetExecutingAssembly().Location;
 				string exeDir = Path.GetDirectoryName(exeAssembly);
 				// determine full pathname
 				string logfilename = exeDir + @"\battconfig.log.txt";
