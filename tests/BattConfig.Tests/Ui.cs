@@ -40,9 +40,43 @@ namespace BattConfig.Tests
         }
 
         /// <summary>
+        /// Runs the test on the UI thread in a new application domain, where every static, the
+        /// settings and the pages are fresh, as in a new process; its assertions fail the test.
+        /// </summary>
+        public static void Fresh(CrossAppDomainDelegate test)
+        {
+            AppDomain domain = AppDomain.CreateDomain("fresh", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                Run(() => domain.DoCallBack(test));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        /// <summary>
         /// Acts on the first visible form of type T once it shows, from within its modal loop.
         /// </summary>
         public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            WhenShown(form => form is T, form => act((T)form));
+        }
+
+        /// <summary>
+        /// Closes the next message box, once it shows, and gives its text to the action.
+        /// </summary>
+        public static void WhenMessageShown(Action<string> act)
+        {
+            WhenShown(form => form.GetType().Name == "MessageBoxForm", form =>
+            {
+                form.Close();
+                act(Get<string>(form, "msgbox_text"));
+            });
+        }
+
+        private static void WhenShown(Func<Form, bool> match, Action<Form> act)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
@@ -50,10 +84,10 @@ namespace BattConfig.Tests
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form is T && form.Visible)
+                    if (match(form) && form.Visible)
                     {
                         timer.Stop();
-                        act((T)form);
+                        act(form);
                         return;
                     }
                 }

@@ -1,0 +1,63 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BattConfig.Tests
+{
+    /// <summary>
+    /// The program's start, each in an application domain of its own, as a new process would be.
+    /// </summary>
+    public class ProgramTests
+    {
+        private static string ProgramFolder
+        {
+            get { return Path.GetDirectoryName(typeof(BCIndexForm).Assembly.Location); }
+        }
+
+        /// <summary>
+        /// Runs BCProgram.Main; once it shows its first page, checks that page's type and leaves
+        /// through the page's Exit menu item.
+        /// </summary>
+        private static void Start(string culture, string firstPage)
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+            string shown = null;
+            Ui.WhenShown<Form>(form =>
+            {
+                shown = form.GetType().Name;
+                Ui.Click(form, "menuItemExit");
+            });
+            MethodInfo main = typeof(BCIndexForm).Assembly.GetType("BattConfig.BCProgram").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            main.Invoke(null, new object[] { new string[0] });
+            Assert.Equal(firstPage, shown);
+        }
+
+        [Fact]
+        public void StartOpensTheIndexPageAndExitEndsIt()
+        {
+            Ui.Fresh(() => Start("en-US", "BCIndexForm"));
+        }
+
+        [Fact]
+        public void StartWithDutchResourcesOpensTheAboutBoxAndCopiesThemIntoTheCultureFolder()
+        {
+            string nl = Path.Combine(ProgramFolder, "BattConfig.resources.dll_nl");
+            File.WriteAllText(nl, "resources");
+            try
+            {
+                Ui.Fresh(() => Start("nl-NL", "BCAboutBoxForm"));
+                Assert.Equal("resources", File.ReadAllText(Path.Combine(ProgramFolder, "nl", "BattConfig.resources.dll")));
+                Assert.False(File.Exists(nl));
+            }
+            finally
+            {
+                File.Delete(nl);
+                Directory.Delete(Path.Combine(ProgramFolder, "nl"), true);
+            }
+        }
+    }
+}
