@@ -50,7 +50,7 @@ namespace BattConfig
             }
             InitializeComponent();
             m_paletteRectangle = new Rectangle(76, 150, 164, 150);
-            m_backBuffer = new Bitmap(202, 152, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
+            m_backBuffer = new Bitmap(ClientSize.Width, ClientSize.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
 
             try
             {
@@ -136,13 +136,13 @@ namespace BattConfig
                         using (Graphics g = Graphics.FromImage(m_backBuffer))
                         {
                             g.Clear(BackColor);
-                            IntPtr hdc = g.GetHdc();
                             m_hsl.ColorValue = m_behindColor;
                             m_hsl.Saturation = 1.0;
                             m_hsl.Level = 0.5;
                             SolidBrush b = new SolidBrush(m_hsl.ColorValue);
                             g.FillRectangle(b, m_paletteRectangle);
                             Rectangle rect = new Rectangle(m_paletteRectangle.X, m_paletteRectangle.Y, m_paletteRectangle.Width + m_paletteRectangle.X, m_paletteRectangle.Height + m_paletteRectangle.Y);
+                            IntPtr hdc = g.GetHdc();
                             m_imagingImage.Draw(hdc, ref rect, IntPtr.Zero);
                             g.ReleaseHdc(hdc);
                         }
