@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace BattConfig.Tests
@@ -58,6 +59,46 @@ namespace BattConfig.Tests
                 File.Delete(nl);
                 Directory.Delete(Path.Combine(ProgramFolder, "nl"), true);
             }
+        }
+
+        [Fact]
+        public void WithDebugLoggingOnSavingAPageWritesItsLineToTheLogFileBesideTheProgram()
+        {
+            string log = Path.Combine(ProgramFolder, "battconfig.log.txt");
+            File.Delete(log);
+            Ui.Fresh(() =>
+            {
+                BCSettings.LogDebug = true;
+                BCIndexForm index = BCIndexForm.GetInstance();
+                index.InitAndShow();
+                Ui.Click(index, "buttonOthers");
+                Ui.Click(BCOthersForm.GetInstance(), "buttonXUp");
+                BCSettings.LogDebug = false;
+            });
+            // The program keeps the log open until it ends.
+            Assert.Contains(" AutoSave()", File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void EverySaveBumpsTheSettingsChangedCounterUnderTheActionSettingsKey()
+        {
+            Ui.Fresh(() =>
+            {
+                // The display program creates the key; without it nothing is counted.
+                string path = (string)typeof(BCActions).GetField("actionSettingsPath", BindingFlags.NonPublic | BindingFlags.Static).GetRawConstantValue();
+                Registry.CurrentUser.CreateSubKey(path).Flush();
+            });
+            Ui.Fresh(() =>
+            {
+                RegistryKey key = Ui.Get<RegistryKey>(typeof(BCActions), "actionSettingsKey");
+                int before = (int)key.GetValue("SettingsChanged", 0);
+                BCIndexForm index = BCIndexForm.GetInstance();
+                index.InitAndShow();
+                Ui.Click(index, "buttonOthers");
+                Ui.Click(BCOthersForm.GetInstance(), "buttonXUp");
+                Ui.Click(BCOthersForm.GetInstance(), "buttonXDown");
+                Assert.Equal(before + 2, key.GetValue("SettingsChanged"));
+            });
         }
     }
 }
