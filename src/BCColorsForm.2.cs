@@ -125,7 +125,7 @@ namespace BattConfig
 			if(battClockInfo > 0)
 			{
 				BCSettings.ColorMedium(battClockInfo, 
-					PickColor(BCSettings.ColorMedium(battClockInfo), 250 + battClockInfo));
+					PickColor(BCSettings.ColorMedium(battClockInfo), 300 + battClockInfo));
 				AutoSave();
 			}
 		}
@@ -137,7 +137,7 @@ namespace BattConfig
 			if(battClockInfo > 0)
 			{
 				BCSettings.ColorHigh(battClockInfo, 
-					PickColor(BCSettings.ColorHigh(battClockInfo), 300 + battClockInfo));
+					PickColor(BCSettings.ColorHigh(battClockInfo), 400 + battClockInfo));
 
 				AutoSave();
 			}

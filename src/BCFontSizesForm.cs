@@ -68,7 +68,7 @@ namespace BattConfig
             if (count >= 1) // fontsize
                 fontSize = BCSettings.String2Int(fsfn[0]);
             if (count >= 2) // fontname
-                fontName = fsfn[1];
+                fontName = fsfn[1].Trim();
             if (count >= 3) // bold = 1
                 fontType = 1;
 

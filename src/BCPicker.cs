@@ -337,17 +337,17 @@ namespace BattConfig
             {
                 BCSettings.StripeHighColor(6, newColorInt);
             }
-            else if (what >= 200 && what < 250)
+            else if (what >= 200 && what < 300)
             {
                 BCSettings.ColorLow(what - 200, newColorInt);
             }
-            else if (what >= 250 && what < 300)
+            else if (what >= 300 && what < 400)
             {
-                BCSettings.ColorMedium(what - 250, newColorInt);
+                BCSettings.ColorMedium(what - 300, newColorInt);
             }
-            else if (what >= 300 && what < 350)
+            else if (what >= 400 && what < 500)
             {
-                BCSettings.ColorHigh(what - 300, newColorInt);
+                BCSettings.ColorHigh(what - 400, newColorInt);
             }
             BCSettings.AutoSave();
             m_pauseChange = false;
