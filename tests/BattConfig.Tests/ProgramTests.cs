@@ -69,10 +69,7 @@ namespace BattConfig.Tests
             Ui.Fresh(() =>
             {
                 BCSettings.LogDebug = true;
-                BCIndexForm index = BCIndexForm.GetInstance();
-                index.InitAndShow();
-                Ui.Click(index, "buttonOthers");
-                Ui.Click(BCOthersForm.GetInstance(), "buttonXUp");
+                Ui.Click(Ui.Open<BCOthersForm>("buttonOthers"), "buttonXUp");
                 BCSettings.LogDebug = false;
             });
             // The program keeps the log open until it ends.
@@ -92,10 +89,7 @@ namespace BattConfig.Tests
             {
                 RegistryKey key = Ui.Get<RegistryKey>(typeof(BCActions), "actionSettingsKey");
                 int before = (int)key.GetValue("SettingsChanged", 0);
-                BCIndexForm index = BCIndexForm.GetInstance();
-                index.InitAndShow();
-                Ui.Click(index, "buttonOthers");
-                Ui.Click(BCOthersForm.GetInstance(), "buttonXUp");
+                Ui.Click(Ui.Open<BCOthersForm>("buttonOthers"), "buttonXUp");
                 Ui.Click(BCOthersForm.GetInstance(), "buttonXDown");
                 Assert.Equal(before + 2, key.GetValue("SettingsChanged"));
             });

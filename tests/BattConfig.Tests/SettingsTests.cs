@@ -7,11 +7,6 @@ namespace BattConfig.Tests
 {
     public class SettingsTests
     {
-        private static RegistryKey SettingsKey
-        {
-            get { return Ui.Get<RegistryKey>(typeof(BCSettings), "lockSettingsKey"); }
-        }
-
         /// <summary>
         /// The export file beside the program, named with the code's backslash.
         /// </summary>
@@ -28,7 +23,7 @@ namespace BattConfig.Tests
                 BCSettings.ThresholdLow = 33;
                 BCSettings.ClockX(2, 123);
                 BCSettings.BattClockPressCommand(1, " tap ");
-                SettingsKey.Flush();
+                Ui.SettingsKey.Flush();
             });
             Ui.Fresh(() =>
             {
@@ -51,12 +46,12 @@ namespace BattConfig.Tests
                 Assert.Equal(">" + ExportFile, message);
 
                 BCSettings.Reset();
-                Assert.Empty(SettingsKey.GetValueNames());
+                Assert.Empty(Ui.SettingsKey.GetValueNames());
 
                 Ui.WhenMessageShown(text => message = text);
                 Assert.True(BCSettings.Import());
-                Assert.Equal("window name", SettingsKey.GetValue("TaskBarWindowName"));
-                Assert.Equal(17, SettingsKey.GetValue("DetectBackgroundX"));
+                Assert.Equal("window name", Ui.SettingsKey.GetValue("TaskBarWindowName"));
+                Assert.Equal(17, Ui.SettingsKey.GetValue("DetectBackgroundX"));
             });
         }
 

@@ -4,6 +4,8 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -48,12 +50,94 @@ namespace BattConfig.Tests
             AppDomain domain = AppDomain.CreateDomain("fresh", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                Run(() => domain.DoCallBack(test));
+                Run(() => domain.DoCallBack(new Guard { Test = test }.Run));
             }
             finally
             {
                 AppDomain.Unload(domain);
             }
+        }
+
+        /// <summary>
+        /// Carries a failure out of the test's domain with its message, which the assertion's own
+        /// exception, not serializable, would lose.
+        /// </summary>
+        [Serializable]
+        private class Guard
+        {
+            public CrossAppDomainDelegate Test;
+
+            public void Run()
+            {
+                try
+                {
+                    Test();
+                }
+                catch (Exception e)
+                {
+                    throw new Exception(e.ToString());
+                }
+            }
+        }
+
+        public static RegistryKey SettingsKey
+        {
+            get { return Get<RegistryKey>(typeof(BCSettings), "lockSettingsKey"); }
+        }
+
+        /// <summary>
+        /// Opens the index page as the program does and, through its button, the page of type T,
+        /// which then shows instead of the index page.
+        /// </summary>
+        public static T Open<T>(string indexButton) where T : Form
+        {
+            BCIndexForm index = BCIndexForm.GetInstance();
+            index.InitAndShow();
+            Click(index, indexButton);
+            Assert.False(index.Visible);
+            return (T)Shown(typeof(T).Name);
+        }
+
+        /// <summary>
+        /// The one visible form of the named type; fails when there is none.
+        /// </summary>
+        public static Form Shown(string typeName)
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.GetType().Name == typeName && form.Visible)
+                {
+                    return form;
+                }
+            }
+            throw new Xunit.Sdk.XunitException(typeName + " is not shown");
+        }
+
+        public static string Text(Form form, string name)
+        {
+            return Get<Control>(form, name).Text;
+        }
+
+        /// <summary>
+        /// The user presses Return in the text box: the key goes down and up through WndProc.
+        /// </summary>
+        public static void Enter(Control box)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int msg in new[] { 0x0100, 0x0101 })
+            {
+                Message m = Message.Create(box.Handle, msg, (IntPtr)Keys.Return, (IntPtr)1);
+                wndProc.Invoke(box, new object[] { m });
+            }
+        }
+
+        /// <summary>
+        /// The user types the text into the box and presses Return.
+        /// </summary>
+        public static void Type(Control box, string text)
+        {
+            box.Text = text;
+            Enter(box);
         }
 
         /// <summary>
@@ -113,6 +197,14 @@ namespace BattConfig.Tests
                 Message m = Message.Create(control.Handle, msg, (IntPtr)1, (IntPtr)((5 << 16) | 5));
                 wndProc.Invoke(control, new object[] { m });
             }
+        }
+
+        /// <summary>
+        /// A double tap on the control.
+        /// </summary>
+        public static void DoubleTap(Control control)
+        {
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         public static void Click(object owner, string name)
