@@ -1284,6 +1284,7 @@ namespace BattConfig
                 selector = BCInfoSelectorForm.GetInstance();
             }
             selector.SetText(texts, domainUpDownRowSelectedIndex[row - 1]);
+            selector.Show();
             this.Hide();
             selector.ShowDialog();
             this.Show();

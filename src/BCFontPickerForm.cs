@@ -160,6 +160,7 @@ namespace BattConfig {
 			selector.SetText(this.fontNames, selectedFontNameIndex);
 			// The selector is shown while this form is hidden, and this form comes back once the
 			// modal ShowDialog returns; only an OK result changes the selection and saves it.
+			selector.Show();
 			Hide();
 			selector.ShowDialog();
 			this.Show();
@@ -181,6 +182,7 @@ namespace BattConfig {
 			}
 			// Preselects the weight that is not the current one.
 			selector.SetText(this.fontTypes, (selectedFontTypeIndex == 0 ? 1 : 0));
+			selector.Show();
 			Hide();
 			selector.ShowDialog();
 			this.Show();

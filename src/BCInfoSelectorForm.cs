@@ -40,6 +40,16 @@ namespace BattConfig
             return listBoxInfo.SelectedIndex;
         }
 
+        /// <summary>
+        /// The pages show the list, hide themselves and then open it modally, as the handheld
+        /// allowed; a form that is already visible cannot be opened modally, so it is hidden first.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            Hide();
+            return base.ShowDialog();
+        }
+
         private void menuItemOk_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.OK;

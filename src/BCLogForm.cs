@@ -168,6 +168,7 @@ namespace BattConfig
                 selector = BCInfoSelectorForm.GetInstance();
             }
             selector.SetText(texts, selection);
+            selector.Show();
             this.Hide();
             selector.ShowDialog();
             this.Show();

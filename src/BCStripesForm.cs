@@ -878,6 +878,7 @@ namespace BattConfig
 				selector = BCInfoSelectorForm.GetInstance();
 
 			selector.SetText(stripeNumberTexts, selectionStripe);
+			selector.Show();
 
 			this.Hide();
 			selector.ShowDialog();
@@ -905,6 +906,7 @@ namespace BattConfig
 				selector = BCInfoSelectorForm.GetInstance();
 
 			selector.SetText(texts, selection2Index);
+			selector.Show();
 
 			this.Hide();
 			selector.ShowDialog();

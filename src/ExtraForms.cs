@@ -409,6 +409,7 @@ namespace BattConfig
                 selector = BCInfoSelectorForm.GetInstance();
             }
             selector.SetText(texts1, selection);
+            selector.Show();
             this.Hide();
             selector.ShowDialog();
             this.Show();
@@ -438,6 +439,7 @@ namespace BattConfig
                 selector = BCInfoSelectorForm.GetInstance();
             }
             selector.SetText(texts2, selection2);
+            selector.Show();
             this.Hide();
             selector.ShowDialog();
             this.Show();
