@@ -19,14 +19,26 @@ namespace BattConfig
 
         public double Saturation
         {
-            get { return saturation; }
-            set { saturation = value; }
+            get
+            {
+                return saturation;
+            }
+            set
+            {
+                saturation = value;
+            }
         }
 
         public double Level
         {
-            get { return level; }
-            set { level = value; }
+            get
+            {
+                return level;
+            }
+            set
+            {
+                level = value;
+            }
         }
 
         public Color ColorValue

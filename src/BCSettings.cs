@@ -47,7 +47,7 @@ namespace BattConfig
 		private static bool settingsChanged = false;
 
 		/// <summary>
-		/// Static initializers in this file run in textual order, so lockSettingsKey and settingsChanged are
+		/// Static initializers run in textual order, so lockSettingsKey and settingsChanged are
 		/// ready before this call and before every GetRegValue below. Calling LogDebug here reads
 		/// the LogDebug value through the property setter, which writes it back to the registry and
 		/// copies it into BCLog.LogDebug. If the stored value is true it differs from the starting

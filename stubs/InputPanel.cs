@@ -11,7 +11,10 @@ namespace Microsoft.WindowsCE.Forms
 
         public bool Enabled
         {
-            get { return enabled; }
+            get
+            {
+                return enabled;
+            }
             set
             {
                 if (enabled == value) return;
@@ -22,7 +25,10 @@ namespace Microsoft.WindowsCE.Forms
 
         public Rectangle Bounds
         {
-            get { return Rectangle.Empty; }
+            get
+            {
+                return Rectangle.Empty;
+            }
         }
 
         public event EventHandler EnabledChanged;

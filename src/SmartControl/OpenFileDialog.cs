@@ -26,13 +26,22 @@ namespace SmartControl
 
         public Regex Filter
         {
-            get { return filter; }
-            set { filter = value; }
+            get
+            {
+                return filter;
+            }
+            set
+            {
+                filter = value;
+            }
         }
 
         public string FileName
         {
-            get { return fileName; }
+            get
+            {
+                return fileName;
+            }
         }
 
         protected override void OnLoad(EventArgs e)
