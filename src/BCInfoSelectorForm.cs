@@ -42,12 +42,10 @@ namespace BattConfig
 
         /// <summary>
         /// The pages show the list, hide themselves and then open it modally, as the handheld
-        /// allowed; a form that is already visible cannot be opened modally, so it is hidden first.
+        /// allowed; only ShowDialog opens it, since a form shown before it takes no taps.
         /// </summary>
-        public new DialogResult ShowDialog()
+        public new void Show()
         {
-            Hide();
-            return base.ShowDialog();
         }
 
         private void menuItemOk_Click(object sender, EventArgs e)
