@@ -133,6 +133,38 @@ namespace BattConfig.Tests
         }
 
         [Fact]
+        public void ColourPickerTakesGreysFromItsGreyScaleAndHuesFromItsSliderEnds()
+        {
+            Ui.Fresh(() =>
+            {
+                BCColorsForm colours = Ui.Open<BCColorsForm>("buttonColors");
+                string[] top = null, bottom = null, left = null, right = null;
+                Ui.WhenShown<BCPicker>(picker =>
+                {
+                    Control grey = Ui.Get<Control>(picker, "pictureBoxGreyScale");
+                    Control slider = Ui.Get<Control>(picker, "sliderPictureBox");
+                    Ui.Click(grey, 30, 10);
+                    top = Rgb(picker);
+                    Ui.Click(grey, 30, 140);
+                    bottom = Rgb(picker);
+                    Ui.Click(slider, 10, 32);
+                    left = Rgb(picker);
+                    Ui.Click(slider, 454, 32);
+                    right = Rgb(picker);
+                    Ui.Click(picker, "menuItemOk");
+                });
+                Ui.Click(colours, "buttonBackground");
+
+                Assert.True(int.Parse(top[0]) > 200 && top.Distinct().Count() == 1, string.Join(",", top));
+                Assert.True(int.Parse(bottom[0]) < 50 && bottom.Distinct().Count() == 1, string.Join(",", bottom));
+                Color leftColour = Color.FromArgb(int.Parse(left[0]), int.Parse(left[1]), int.Parse(left[2]));
+                Color rightColour = Color.FromArgb(int.Parse(right[0]), int.Parse(right[1]), int.Parse(right[2]));
+                Assert.InRange(Math.Abs(leftColour.GetHue() - rightColour.GetHue()), 10, 350);
+                Assert.Equal(BCSettings.RGB(rightColour.R, rightColour.G, rightColour.B), BCSettings.ClockBackground);
+            });
+        }
+
+        [Fact]
         public void HslKeepsTheHueThroughAChangeOfSaturationAndLevel()
         {
             // Hues of 20 and 330 degrees: each wraps one of the three channels round the circle.

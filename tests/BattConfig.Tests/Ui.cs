@@ -187,14 +187,14 @@ namespace BattConfig.Tests
         }
 
         /// <summary>
-        /// A tap: the mouse goes down and up on the control, which raises its Click.
+        /// A tap at the point x, y of the control: the mouse goes down and up, which raises its Click.
         /// </summary>
-        public static void Click(Control control)
+        public static void Click(Control control, int x = 5, int y = 5)
         {
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
             foreach (int msg in new[] { 0x0201, 0x0202 })
             {
-                Message m = Message.Create(control.Handle, msg, (IntPtr)1, (IntPtr)((5 << 16) | 5));
+                Message m = Message.Create(control.Handle, msg, (IntPtr)1, (IntPtr)((y << 16) | x));
                 wndProc.Invoke(control, new object[] { m });
             }
         }
