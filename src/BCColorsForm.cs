@@ -1036,7 +1036,7 @@ namespace BattConfig
             {
                 SmartControl.OpenFileDialog of = new SmartControl.OpenFileDialog();
                 // Matches file names by extension, ignoring case.
-                of.Filter = new Regex(@"\.png$|\.jpg$|\.bmp$|\.jpeg|\.gif$", RegexOptions.IgnoreCase);
+                of.Filter = new Regex(@"\.png$|\.jpg$|\.bmp$|\.jpeg$|\.gif$", RegexOptions.IgnoreCase);
 
                 DialogResult r = of.ShowDialog();
                 // Brings this form back after the file dialog closes.

@@ -1171,6 +1171,8 @@ namespace BattConfig
                     int numberItems = BCSettings.Rows(i) * BCSettings.Columns(i);
                     for (int j = 0; j < numberItems; j++)
                     {
+                        // The rows are 12: cells past the 12th have no row.
+                        if (j + areaSettingsIndex >= 12) break;
                         areaSettings[j + areaSettingsIndex] = i;
                     }
                     areaSettingsIndex = areaSettingsIndex + numberItems;

@@ -478,6 +478,8 @@ namespace BattConfig
 		public void InitAndShow()
 		{
 			Init();
+			// Area 1's tap command is also edited on the others page.
+			textBoxBattClockPressCommand.Text = BCSettings.BattClockPressCommand(selectionArea);
 			Show();
 		}
 		
@@ -538,6 +540,7 @@ namespace BattConfig
 
 		private void menuItemNext_Click(object sender, System.EventArgs e)
 		{
+			AutoSave();
 			BCFontsizesForm.GetInstance().Owner = Owner;
 			((BCFontsizesForm)BCFontsizesForm.GetInstance()).InitAndShow();
 			this.Hide();	

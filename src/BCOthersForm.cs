@@ -100,6 +100,8 @@ namespace BattConfig
         public void InitAndShow()
         {
             Init();
+            // The tap command is also edited on the location page.
+            textBoxBattClockPressCommand.Text = BCSettings.BattClockPressCommand(1);
             Show();
         }
 

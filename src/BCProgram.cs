@@ -19,7 +19,7 @@ namespace BattConfig
 
             if (resources)
             {
-                Application.Run(new BCAboutBoxForm());
+                Application.Run(BCAboutBoxForm.GetInstance());
             }
             else
             {

@@ -394,8 +394,7 @@ namespace BattConfig
 		};
 
 		/// <summary>
-		/// Names are loaded from fontName1 to fontName12 but written as FontName plus index.
-		/// Registry value names are case-insensitive, so both spellings address the same value.
+		/// Names are loaded from and written to fontName1 to fontName12.
 		/// Unlike the property setters, this one does not trim the name.
 		/// </summary>
 		public static string FontName(int index)
@@ -409,7 +408,7 @@ namespace BattConfig
 		public static void FontName(int index, string value)
 		{
 			fontName[index-1] = 
-				SetRegValue("FontName" + index, value, fontName[index-1]);
+				SetRegValue("fontName" + index, value, fontName[index-1]);
 		}
 		private static string[] fontName =
 		{
@@ -428,8 +427,7 @@ namespace BattConfig
 		};
 
 		/// <summary>
-		/// Same case-insensitive pairing as FontName: loaded from fontTypeN and written as
-		/// FontTypeN. Each slot falls back to 1.
+		/// Same as FontName: loaded from and written to fontTypeN. Each slot falls back to 1.
 		/// </summary>
 		public static int FontType(int index)
 		{
@@ -442,7 +440,7 @@ namespace BattConfig
 		public static void FontType(int index, int value)
 		{
 			fontType[index-1] = 
-				SetRegValue("FontType" + index, value, fontType[index-1]);
+				SetRegValue("fontType" + index, value, fontType[index-1]);
 		}
 		private static int[] fontType =
 		{

@@ -16,13 +16,14 @@ namespace BattConfig.Tests
     {
         /// <summary>
         /// Makes a folder of its own in the documents folder, where the file dialog starts, holding
-        /// top.png and a folder sub with b.JPG, c.gif, notes.txt, a.wav and an empty folder more.
+        /// top.png and a folder sub with b.JPG, c.gif, e.jpeg, e.jpeg.txt, notes.txt, a.wav and an
+        /// empty folder more.
         /// </summary>
         private static string MakeFolder()
         {
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "files-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(folder, "sub", "more"));
-            foreach (string file in new[] { "top.png", "sub/b.JPG", "sub/c.gif", "sub/notes.txt", "sub/a.wav" })
+            foreach (string file in new[] { "top.png", "sub/b.JPG", "sub/c.gif", "sub/e.jpeg", "sub/e.jpeg.txt", "sub/notes.txt", "sub/a.wav" })
             {
                 File.WriteAllText(Path.Combine(folder, file), "");
             }
@@ -76,7 +77,7 @@ namespace BattConfig.Tests
                     Ui.Click(Ui.Open<BCColorsForm>("buttonColors"), "buttonBackImage");
 
                     // Folders are listed whatever the filter; of the files, only the images are.
-                    Assert.Equal(new[] { "..", "more" + Path.DirectorySeparatorChar, "b.JPG", "c.gif" }, shown);
+                    Assert.Equal(new[] { "..", "more" + Path.DirectorySeparatorChar, "b.JPG", "c.gif", "e.jpeg" }, shown);
                     Assert.Equal(Path.Combine(folder, "sub", "b.JPG"), BCSettings.ClockBackImage);
                 }
                 finally

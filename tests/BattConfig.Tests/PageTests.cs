@@ -93,7 +93,8 @@ namespace BattConfig.Tests
                 BCSettings.AreaEnabled(2, false);
                 BCSettings.AreaEnabled(3, true);
                 BCSettings.Rows(3, 2);
-                BCSettings.Columns(3, 5);
+                // 14 cells: the last two have no row.
+                BCSettings.Columns(3, 6);
                 for (int area = 4; area <= 6; area++)
                 {
                     BCSettings.AreaEnabled(area, false);
@@ -176,6 +177,36 @@ namespace BattConfig.Tests
                 Assert.Equal("6", Ui.Text(page, "smartButtonArea"));
                 Ui.Click(page, "buttonRow1Up");
                 Assert.Equal("1", Ui.Text(page, "smartButtonArea"));
+
+                // A command typed without Enter is stored when the page is left with Next.
+                Ui.Get<TextBox>(page, "textBoxBattClockPressCommand").Text = "typed";
+                Ui.Click(page, "menuItemNext");
+                Assert.Equal("typed", BCSettings.BattClockPressCommand(1));
+            });
+        }
+
+        [Fact]
+        public void TapCommandOfArea1SetOnTheLocationOrOthersPageShowsOnTheOtherAndSurvivesItsSaves()
+        {
+            Ui.Fresh(() =>
+            {
+                BCLocationForm location = Ui.Open<BCLocationForm>("buttonLocation");
+                Ui.Click(location, "menuIndex");
+                BCOthersForm others = Ui.Open<BCOthersForm>("buttonOthers");
+                Ui.Get<TextBox>(others, "textBoxBattClockPressCommand").Text = "calc.exe";
+                Ui.Click(others, "menuItemIndex");
+
+                Assert.Same(location, Ui.Open<BCLocationForm>("buttonLocation"));
+                Assert.Equal("calc.exe", Ui.Text(location, "textBoxBattClockPressCommand"));
+                Ui.Click(location, "buttonXUp");
+                Assert.Equal("calc.exe", BCSettings.BattClockPressCommand(1));
+                Ui.Get<TextBox>(location, "textBoxBattClockPressCommand").Text = "notes.exe";
+                Ui.Click(location, "menuIndex");
+
+                Assert.Same(others, Ui.Open<BCOthersForm>("buttonOthers"));
+                Assert.Equal("notes.exe", Ui.Text(others, "textBoxBattClockPressCommand"));
+                Ui.Click(others, "buttonXUp");
+                Assert.Equal("notes.exe", BCSettings.BattClockPressCommand(1));
             });
         }
 

@@ -20,17 +20,17 @@ namespace BattConfig.Tests
         }
 
         /// <summary>
-        /// Runs BCProgram.Main; once it shows its first page, checks that page's type and leaves
-        /// through the page's Exit menu item.
+        /// Runs BCProgram.Main; once it shows its first page, checks that page's type, hands the page
+        /// to use, if given, and leaves through the Exit menu item of the page that use gives back.
         /// </summary>
-        private static void Start(string culture, string firstPage)
+        private static void Start(string culture, string firstPage, Func<Form, Form> use = null)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
             string shown = null;
             Ui.WhenShown<Form>(form =>
             {
                 shown = form.GetType().Name;
-                Ui.Click(form, "menuItemExit");
+                Ui.Click(use == null ? form : use(form), "menuItemExit");
             });
             MethodInfo main = typeof(BCIndexForm).Assembly.GetType("BattConfig.BCProgram").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             main.Invoke(null, new object[] { new string[0] });
@@ -43,22 +43,60 @@ namespace BattConfig.Tests
             Ui.Fresh(() => Start("en-US", "BCIndexForm"));
         }
 
-        [Fact]
-        public void StartWithDutchResourcesOpensTheAboutBoxAndCopiesThemIntoTheCultureFolder()
+        /// <summary>
+        /// Runs the test with the Dutch localization file beside the program, which the start
+        /// copies into the culture folder.
+        /// </summary>
+        private static void WithDutchResources(Action test)
         {
             string nl = Path.Combine(ProgramFolder, "BattConfig.resources.dll_nl");
             File.WriteAllText(nl, "resources");
             try
             {
-                Ui.Fresh(() => Start("nl-NL", "BCAboutBoxForm"));
-                Assert.Equal("resources", File.ReadAllText(Path.Combine(ProgramFolder, "nl", "BattConfig.resources.dll")));
-                Assert.False(File.Exists(nl));
+                test();
             }
             finally
             {
                 File.Delete(nl);
                 Directory.Delete(Path.Combine(ProgramFolder, "nl"), true);
             }
+        }
+
+        [Fact]
+        public void StartWithDutchResourcesOpensTheAboutBoxAndCopiesThemIntoTheCultureFolder()
+        {
+            WithDutchResources(() =>
+            {
+                Ui.Fresh(() => Start("nl-NL", "BCAboutBoxForm"));
+                Assert.Equal("resources", File.ReadAllText(Path.Combine(ProgramFolder, "nl", "BattConfig.resources.dll")));
+                Assert.False(File.Exists(Path.Combine(ProgramFolder, "BattConfig.resources.dll_nl")));
+            });
+        }
+
+        [Fact]
+        public void AboutBoxOpenedFromTheIndexAfterADutchStartShowsTheStoredSettingsAndBackKeepsThem()
+        {
+            WithDutchResources(() => Ui.Fresh(() =>
+            {
+                BCSettings.BattClockVersion = "9.8.7";
+                BCSettings.LogDebug = true;
+                string version = null;
+                bool ticked = false;
+                Start("nl-NL", "BCAboutBoxForm", first =>
+                {
+                    Ui.Click(first, "menuItemBack");
+                    Ui.Click(BCIndexForm.GetInstance(), "menuItemAbout");
+                    Form about = Ui.Shown("BCAboutBoxForm");
+                    version = Ui.Text(about, "labelVersion");
+                    ticked = Ui.Get<CheckBox>(about, "checkBoxLogDebug").Checked;
+                    Ui.Click(about, "menuItemBack");
+                    return BCIndexForm.GetInstance();
+                });
+                Assert.Equal("9.8.7", version);
+                Assert.True(ticked);
+                Assert.True(BCSettings.LogDebug);
+                BCSettings.LogDebug = false;
+            }));
         }
 
         [Fact]

@@ -23,6 +23,8 @@ namespace BattConfig.Tests
                 BCSettings.ThresholdLow = 33;
                 BCSettings.ClockX(2, 123);
                 BCSettings.BattClockPressCommand(1, " tap ");
+                BCSettings.FontName(1, "Courier New");
+                BCSettings.FontType(1, 0);
                 Ui.SettingsKey.Flush();
             });
             Ui.Fresh(() =>
@@ -30,6 +32,8 @@ namespace BattConfig.Tests
                 Assert.Equal(33, BCSettings.ThresholdLow);
                 Assert.Equal(123, BCSettings.ClockX(2));
                 Assert.Equal("tap", BCSettings.BattClockPressCommand(1));
+                Assert.Equal("Courier New", BCSettings.FontName(1));
+                Assert.Equal(0, BCSettings.FontType(1));
             });
         }
 
