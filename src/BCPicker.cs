@@ -141,6 +141,7 @@ namespace BattConfig
                             m_hsl.Level = 0.5;
                             SolidBrush b = new SolidBrush(m_hsl.ColorValue);
                             g.FillRectangle(b, m_paletteRectangle);
+                            b.Dispose();
                             Rectangle rect = new Rectangle(m_paletteRectangle.X, m_paletteRectangle.Y, m_paletteRectangle.Width + m_paletteRectangle.X, m_paletteRectangle.Height + m_paletteRectangle.Y);
                             IntPtr hdc = g.GetHdc();
                             m_imagingImage.Draw(hdc, ref rect, IntPtr.Zero);
