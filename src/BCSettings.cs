@@ -1715,6 +1715,10 @@ namespace BattConfig
 				BCLog.Debug("Reset");
 			}
 
+			if (lockSettingsKey == null)
+			{
+				return;
+			}
 			// Deletes every value under the key, not only those this class reads. The cached
 			// fields keep their in-memory values, since nothing here reloads them.
 			string[] valueNames = lockSettingsKey.GetValueNames();
@@ -1853,7 +1857,7 @@ namespace BattConfig
 								}
 								if (BCLog.LogDebug)
 								{
-									BCLog.Debug(obj + " = " + obj);
+									BCLog.Debug(name + " = " + obj);
 								}
 								// just store into registry
 								lockSettingsKey.SetValue(name, obj);						
