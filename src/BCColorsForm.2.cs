@@ -217,6 +217,7 @@ namespace BattConfig
 				{
 					filename = "";
 				}
+				openFileDialog1.Dispose();
 			}
 			catch(Exception e)
 			{

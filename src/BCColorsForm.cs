@@ -27,11 +27,11 @@ namespace BattConfig
         private static BCColorsForm instance;
 
         /// <summary>
-        /// Static flag read by every instance: Init only calls FillInfo when it is true, and AutoSave
+        /// Each form's own flag: Init only calls FillInfo when it is true, and AutoSave
         /// does nothing while it is false. Init and FillInfo set it true; only FillInfo sets it back
         /// to false, while it fills the row controls.
         /// </summary>
-        private static bool initialized;
+        private bool initialized;
         /// <summary>
         /// Required designer variable.
         /// </summary>
@@ -155,7 +155,7 @@ namespace BattConfig
         }
 
         /// <summary>
-        /// Init only calls FillInfo once the static flag is set, so after the first load this mostly just
+        /// Init only calls FillInfo once the flag is set, so after the first load this mostly just
         /// shows the form.
         /// </summary>
         public void InitAndShow()
@@ -1059,6 +1059,7 @@ namespace BattConfig
                     else
                         BCSettings.ClockBackImageLandscape = "";
                 }
+                of.Dispose();
                 AutoSave();
             }
             catch (Exception x)

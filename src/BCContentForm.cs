@@ -1273,7 +1273,7 @@ namespace BattConfig
         }
 
         private static BCContentForm instance = null;
-        private static bool initialized = false;
+        private bool initialized = false;
         public static string[] texts = new string[81];
         private static int[] domainUpDownRowSelectedIndex = new int[12];
         private static BCInfoSelectorForm selector = null;

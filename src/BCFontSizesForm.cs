@@ -11,7 +11,7 @@ namespace BattConfig
     {
         // BCFontsizesForm singleton instance
         private static BCFontsizesForm instance;
-        private static bool initialized;
+        private bool initialized;
         private BCFontPickerForm bcFontPicker;
 
         // BCFontsizesForm Constructor

@@ -29,8 +29,8 @@ namespace BattConfig {
 		}
 
 		/// <summary>
-		/// Relabels both menu items and records form as the target of the left item; backForm is
-		/// static, so it stays set for every later instance until it is overwritten.
+		/// Relabels both menu items and records form as the target of the left item; like the
+		/// labels, backForm belongs to this form, so a new index form starts without it.
 		/// </summary>
 		public void InitAndShow(string text, BCIForm form) {
 			this.menuItemAbout.Text = text;
@@ -209,7 +209,7 @@ namespace BattConfig {
 		/// </summary>
 		private static BCIndexForm instance;
 
-		private static BCIForm backForm;
+		private BCIForm backForm;
 
 		public static BCIndexForm GetInstance() {
 			if (instance == null) {

@@ -12,7 +12,7 @@ namespace BattConfig
 	{
 
 		private static BCLocationForm instance = null;
-		private static bool initialized = false;
+		private bool initialized = false;
 		private static int selectionArea = 1;
 
 		private MainMenu mainMenu1;
@@ -667,10 +667,12 @@ namespace BattConfig
 
 		private void buttonSameLandscape_Click(object sender, System.EventArgs e)
 		{
+			AutoSave();
 			BCSettings.ClockHeightLandscape(selectionArea, BCSettings.ClockHeight(selectionArea));
 			BCSettings.ClockWidthLandscape(selectionArea, BCSettings.ClockWidth(selectionArea));
 			BCSettings.ClockYLandscape(selectionArea, BCSettings.ClockY(selectionArea));
 			BCSettings.ClockXLandscape(selectionArea, BCSettings.ClockX(selectionArea));
+			FillInfo();
 			AutoSave();
 		}
 

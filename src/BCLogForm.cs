@@ -20,7 +20,7 @@ namespace BattConfig
         private SmartControl.SmartButton buttonUp;
 
         private static BCLogForm instance = null;
-        private static bool initialized = false;
+        private bool initialized = false;
 
         private static String[] texts = new String[81 - SKIPPED];
 

@@ -9,7 +9,7 @@ namespace BattConfig
     {
         private static BCMonitorForm instance = null;
 
-        private static bool initialized = false;
+        private bool initialized = false;
         private static Dictionary<string, int> dictionary = new Dictionary<string, int>();
 
         private static string what = "";

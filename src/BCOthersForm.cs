@@ -2,7 +2,7 @@
  * Loads the battery monitor's settings from BCSettings into text boxes and checkboxes, and lets
  * the user change numbers with up/down buttons or by typing. Every change goes back through
  * AutoSave, which copies all fields into BCSettings and persists them. GetInstance keeps at most
- * one form alive at a time. The static initialized flag keeps AutoSave off until the controls have
+ * one form alive at a time. The initialized flag keeps AutoSave off until the controls have
  * been filled. The two menu items save first, pass this form's Owner to the index or monitor form,
  * show that form and hide this one.
  */
@@ -19,10 +19,10 @@ namespace BattConfig
         // Singleton stuff
         static BCOthersForm instance;
         /// <summary>
-        /// Static, so it is shared by every instance. Only FillInfo sets it back to false once Init
+        /// Each form has its own. Only FillInfo sets it back to false once Init
         /// has finished, while it fills the list's controls.
         /// </summary>
-        static bool initialized;
+        bool initialized;
 
         private System.ComponentModel.IContainer components;
 

@@ -33,7 +33,7 @@ namespace BattConfig {
     private SmartControl.SmartButton buttonRow2Down;
     private SmartControl.SmartButton buttonRow2Up;
     private static BCSeparatorsForm instance = null;
-    private static bool initialized = false;
+    private bool initialized = false;
     private static string[] texts1 = new string[13];
     private static string[] texts2 = new string[6];
     private static int[] domainUpDownRowSelectedIndex = new int[2];
@@ -225,21 +225,25 @@ namespace BattConfig {
     }
 
     private void buttonRow1Up_Click(object sender, EventArgs e) {
+      AutoSave();
       BCSettings.selectUp(domainUpDownRowSelectedIndex, 0, texts1, domainUpDownRow1);
       FillInfo();
     }
 
     private void buttonRow1Down_Click(object sender, EventArgs e) {
+      AutoSave();
       BCSettings.selectDown(domainUpDownRowSelectedIndex, 0, texts1, domainUpDownRow1);
       FillInfo();
     }
 
     private void buttonRow2Up_Click(object sender, EventArgs e) {
+      AutoSave();
       BCSettings.selectUp(domainUpDownRowSelectedIndex, 1, texts2, domainUpDownRow2);
       FillInfo();
     }
 
     private void buttonRow2Down_Click(object sender, EventArgs e) {
+      AutoSave();
       BCSettings.selectDown(domainUpDownRowSelectedIndex, 1, texts2, domainUpDownRow2);
       FillInfo();
     }

@@ -10,7 +10,7 @@ namespace BattConfig
 	public class BCStripesForm : Form, BCIForm
 	{
 		private static BCStripesForm instance = null;
-		private static bool initialized = false;
+		private bool initialized = false;
 
 		private static string[] stripeNumberTexts = new string[6];
 		private static string[] texts = new string[70];
@@ -1216,6 +1216,7 @@ namespace BattConfig
 				{
 					result = "";
 				}
+				dlg.Dispose();
 
 			}
 			catch(System.Exception ex) 

@@ -596,7 +596,10 @@ namespace BattConfig
         private void buttonTest_Click(object sender, EventArgs e)
         {
             string pattern = GetPattern();
-            SetInitialized( pattern );
+            if (false == string.IsNullOrEmpty(pattern))
+            {
+                SetInitialized( pattern );
+            }
             BCSettings.VibrateTest(pattern);
             BCActions.ActionSettingsChanged();
         }

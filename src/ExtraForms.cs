@@ -32,7 +32,7 @@ namespace BattConfig
         private System.Windows.Forms.TextBox textBoxDivide;
         #region " Fields "
         private static BCFormatsForm instance = null;
-        private static bool initialized = false;
+        private bool initialized = false;
         private static String[] texts1 = new String[81];
         private static String[] texts2 = new String[12];
         private static BCInfoSelectorForm selector = null;
@@ -542,7 +542,7 @@ namespace BattConfig
     public class BCAboutBoxForm : Form, BCIForm
     {
         private static BCAboutBoxForm instance;
-        private static bool initialized = false;
+        private bool initialized = false;
         private System.ComponentModel.IContainer components;
         private MainMenu mainMenu1;
         private System.Windows.Forms.Label labelVelvoTec;

@@ -490,6 +490,80 @@ namespace BattConfig.Tests
                 second.Text = "%M";
                 Ui.Enter(second);
                 Assert.Equal("%M", BCSettings.FormatString1);
+
+                // A text typed without Return is stored when a row button moves on.
+                indicator.Text = "battery";
+                Ui.Click(page, "buttonRow1Down");
+                second.Text = "%S";
+                Ui.Click(page, "buttonRow2Down");
+                Assert.Equal("battery", BCSettings.IndicatorOnBattery);
+                Assert.Equal("%S", BCSettings.FormatString1);
+            });
+        }
+
+        [Fact]
+        public void APageClosedAndOpenedAgainShowsTheStoredSettingsAndItsSaveKeepsThem()
+        {
+            Ui.Fresh(() =>
+            {
+                BCSettings.ThresholdLow = 17;
+                BCSettings.FontSize(1, 23);
+                BCSettings.ClockX(1, 12);
+                BCSettings.LogToRegistry((int)BCSettings.EClockInfo.CLOCKINFO_BATT, true);
+                BCSettings.DetectBackgroundX = 34;
+                BCSettings.Format(0, "on power");
+                BCSettings.IndicatorTimeSeparator = "h";
+                // The index button (none for the separators page), the page, its index menu
+                // item, and a control with the start of what it shows.
+                string[,] pages =
+                {
+                    { "buttonColors", "BCColorsForm", "menuItemIndex", "numericUpDownLow", "17" },
+                    { "buttonFontsizes", "BCFontsizesForm", "menuItemIndex", "numericUpDownFontSize1", "23," },
+                    { "buttonLocation", "BCLocationForm", "menuIndex", "numericUpDownClockX", "12" },
+                    { "buttonLog", "BCLogForm", "menuItemIndex", "checkBoxLogToRegistry", "True" },
+                    { "buttonOthers", "BCOthersForm", "menuItemIndex", "numericUpDownBackgroundX", "34" },
+                    { "buttonDisplayFormats", "BCFormatsForm", "menuItemIndex", "textBoxDisplayFormat", "on power" },
+                    { null, "BCSeparatorsForm", "menuItemIndex", "textBox1", "h" },
+                };
+                for (int i = 0; i < pages.GetLength(0); i++)
+                {
+                    Form closed = null;
+                    for (int time = 0; time < 2; time++)
+                    {
+                        if (pages[i, 0] == null)
+                        {
+                            BCSeparatorsForm.GetInstance().InitAndShow();
+                        }
+                        else
+                        {
+                            BCIndexForm index = BCIndexForm.GetInstance();
+                            index.InitAndShow();
+                            Ui.Click(index, pages[i, 0]);
+                        }
+                        Form page = Ui.Shown(pages[i, 1]);
+                        Assert.NotSame(closed, page);
+                        Control control = Ui.Get<Control>(page, pages[i, 3]);
+                        CheckBox box = control as CheckBox;
+                        Assert.StartsWith(pages[i, 4], box != null ? box.Checked.ToString() : control.Text);
+                        if (time == 0)
+                        {
+                            page.Close();
+                            closed = page;
+                        }
+                        else
+                        {
+                            Ui.Click(page, pages[i, 2]);
+                        }
+                    }
+                }
+
+                Assert.Equal(17, BCSettings.ThresholdLow);
+                Assert.Equal(23, BCSettings.FontSize(1));
+                Assert.Equal(12, BCSettings.ClockX(1));
+                Assert.True(BCSettings.LogToRegistry((int)BCSettings.EClockInfo.CLOCKINFO_BATT));
+                Assert.Equal(34, BCSettings.DetectBackgroundX);
+                Assert.Equal("on power", BCSettings.Format(0));
+                Assert.Equal("h", BCSettings.IndicatorTimeSeparator);
             });
         }
     }

@@ -7,8 +7,7 @@ using Xunit;
 namespace BattConfig.Tests
 {
     /// <summary>
-    /// One test for each of the four slips mended in the stripes, location, font sizes and font
-    /// picker pages.
+    /// One test for each slip mended in the stripes, location, font sizes and font picker pages.
     /// </summary>
     public class SlipTests
     {
@@ -96,6 +95,33 @@ namespace BattConfig.Tests
                     BCSettings.Rows(2, 2);
                     BCSettings.Columns(2, 1);
                 }
+            });
+        }
+
+        [Fact]
+        public void LocationPageSameForLandscapeOnALandscapeScreenShowsAndKeepsThePortraitValues()
+        {
+            FreshOnALandscapeScreen(() =>
+            {
+                BCSettings.ClockX(1, 10);
+                BCSettings.ClockY(1, 20);
+                BCSettings.ClockWidth(1, 30);
+                BCSettings.ClockHeight(1, 40);
+                BCSettings.ClockXLandscape(1, 99);
+                BCSettings.ClockYLandscape(1, 98);
+                BCSettings.ClockWidthLandscape(1, 97);
+                BCSettings.ClockHeightLandscape(1, 96);
+                BCLocationForm location = Ui.Open<BCLocationForm>("buttonLocation");
+                Assert.Equal("99", Ui.Text(location, "numericUpDownClockX"));
+
+                Ui.Click(location, "buttonSameLandscape");
+
+                Assert.Equal("10", Ui.Text(location, "numericUpDownClockX"));
+                Assert.Equal("40", Ui.Text(location, "numericUpDownClockHeight"));
+                Assert.Equal(10, BCSettings.ClockXLandscape(1));
+                Assert.Equal(20, BCSettings.ClockYLandscape(1));
+                Assert.Equal(30, BCSettings.ClockWidthLandscape(1));
+                Assert.Equal(40, BCSettings.ClockHeightLandscape(1));
             });
         }
 
