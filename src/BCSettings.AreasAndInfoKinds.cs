@@ -575,10 +575,10 @@ public static partial class BCSettings {
             columns[area - 1] = SetRegValue(@"BattClockInfoColumns", value, columns[area - 1]);
         }
     }
-    public static string FontsAvailable(int count)
+    public static string FontsAvailable(int index)
     {
-        string available = GetRegValue("fontsAvailable" + count, "Tahoma", statusSettingsKey, false);
-        if (BCLog.LogDebug) BCLog.Debug("fontsAvailable" + count + "=" + available);
+        string available = GetRegValue("fontsAvailable" + index, "Tahoma", statusSettingsKey, false);
+        if (BCLog.LogDebug) BCLog.Debug("fontsAvailable" + index + "=" + available);
         return available;
     }
     /// <summary>
@@ -829,52 +829,52 @@ public static partial class BCSettings {
     }
 
     // return value from Registry
-    private static bool GetRegValue(string name, bool value, bool defaultValue)
+    private static bool GetRegValue(string name, bool value, bool deleteIfDefault)
     {
-        if (lockSettingsKey == null) {
+        if (settingsKey == null) {
             return value;
         }
-        object o = lockSettingsKey.GetValue(name, (value) ? 1 : 0);
+        object o = settingsKey.GetValue(name, (value) ? 1 : 0);
         bool newValue = ((int) o == 0) ? false : true;
         if (BCLog.LogDebug) BCLog.Debug("BCSettings.GetRegValue(" + name + ", " + newValue + ")");
-        if (defaultValue && newValue == value) {
-            lockSettingsKey.DeleteValue(name, false);
+        if (deleteIfDefault && newValue == value) {
+            settingsKey.DeleteValue(name, false);
         }
         return newValue;
     }
-    public static int GetRegValue(string name, int value, bool defaultValue)
+    public static int GetRegValue(string name, int value, bool deleteIfDefault)
     {
-        return GetRegValue(name, value, lockSettingsKey, defaultValue);
+        return GetRegValue(name, value, settingsKey, deleteIfDefault);
     }
 
-    private static int GetRegValue(string name, int value, RegistryKey lockSettingsKey, bool defaultValue)
+    private static int GetRegValue(string name, int value, RegistryKey key, bool deleteIfDefault)
     {
-        if (lockSettingsKey == null) {
+        if (key == null) {
             return value;
         }
-        int newValue = (int) lockSettingsKey.GetValue(name, value);
+        int newValue = (int) key.GetValue(name, value);
         if (BCLog.LogDebug) BCLog.Debug("BCSettings.GetRegValue(" + name + ", " + newValue + ")");
-        if (defaultValue && newValue == value) {
-            lockSettingsKey.DeleteValue(name, false);
+        if (deleteIfDefault && newValue == value) {
+            key.DeleteValue(name, false);
         }
         return newValue;
     }
 
     // return value from Registry
-    private static string GetRegValue(string name, string value, bool defaultValue)
+    private static string GetRegValue(string name, string value, bool deleteIfDefault)
     {
-        return GetRegValue(name, value, lockSettingsKey, defaultValue);
+        return GetRegValue(name, value, settingsKey, deleteIfDefault);
     }
 
-    private static string GetRegValue(string name, string value, RegistryKey lockSettingsKey, bool defaultValue)
+    private static string GetRegValue(string name, string value, RegistryKey key, bool deleteIfDefault)
     {
-        if (lockSettingsKey == null) {
+        if (key == null) {
             return value;
         }
-        string newValue = (string) lockSettingsKey.GetValue(name, value);
+        string newValue = (string) key.GetValue(name, value);
         if (BCLog.LogDebug) BCLog.Debug("BCSettings.GetRegValue(" + name + ", " + newValue + ")");
-        if (defaultValue && newValue != null && newValue.Equals(value)) {
-            lockSettingsKey.DeleteValue(name, false);
+        if (deleteIfDefault && newValue != null && newValue.Equals(value)) {
+            key.DeleteValue(name, false);
         }        
         return newValue;
     }

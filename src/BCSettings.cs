@@ -34,11 +34,11 @@ namespace BattConfig
 		public const int MAX_STRIPES        =  6;
 
 		/// <summary>
-		/// RegistryKey for object lock.
+		/// RegistryKey of the settings.
 		/// Created by the first initializer of this file, so the initializers below read an open key;
-		/// the static constructor in BCSettings.2.cs runs after all initializers and uses it too.
+		/// the static constructor in BCSettings.AreasAndInfoKinds.cs runs after all initializers and uses it too.
 		/// </summary>
-		private static RegistryKey lockSettingsKey = 
+		private static RegistryKey settingsKey = 
 			Registry.CurrentUser.CreateSubKey("Software\\VelvoTec\\BattClock3");
 
 		/// <summary>
@@ -47,7 +47,7 @@ namespace BattConfig
 		private static bool settingsChanged = false;
 
 		/// <summary>
-		/// Static initializers run in textual order, so lockSettingsKey and settingsChanged are
+		/// Static initializers run in textual order, so settingsKey and settingsChanged are
 		/// ready before this call and before every GetRegValue below. Calling LogDebug here reads
 		/// the LogDebug value through the property setter, which writes it back to the registry and
 		/// copies it into BCLog.LogDebug. If the stored value is true it differs from the starting
@@ -1715,17 +1715,17 @@ namespace BattConfig
 				BCLog.Debug("Reset");
 			}
 
-			if (lockSettingsKey == null)
+			if (settingsKey == null)
 			{
 				return;
 			}
 			// Deletes every value under the key, not only those this class reads. The cached
 			// fields keep their in-memory values, since nothing here reloads them.
-			string[] valueNames = lockSettingsKey.GetValueNames();
+			string[] valueNames = settingsKey.GetValueNames();
 			for (int i=0; i < valueNames.Length; i++)
 			{
 				// delete settings
-				lockSettingsKey.DeleteValue(valueNames[i]);
+				settingsKey.DeleteValue(valueNames[i]);
 			}
 
 			// Notifies directly instead of going through settingsChanged, which keeps whatever
@@ -1753,14 +1753,14 @@ namespace BattConfig
 			{
 				using (StreamWriter sw = new StreamWriter(filename))
 				{
-					string[] valueNames = lockSettingsKey.GetValueNames();
+					string[] valueNames = settingsKey.GetValueNames();
 					// Sorting only changes the order in the file. Import stores each line by name,
 					// so order does not matter on the way back.
 					Array.Sort(valueNames); // for easy viewing
 					for (int i=0; i < valueNames.Length; i++)
 					{
 						string valueName = valueNames[i];
-						object theValue = lockSettingsKey.GetValue(valueName);
+						object theValue = settingsKey.GetValue(valueName);
 						// Strings are written as name = "text", and everything else, such as DWORD
 						// ints and the 1/0 booleans, as name = value. For example, ClockX = -96
 						// and TaskBarWindowName = "abc". Import tells the two kinds apart by the
@@ -1860,7 +1860,7 @@ namespace BattConfig
 									BCLog.Debug(name + " = " + obj);
 								}
 								// just store into registry
-								lockSettingsKey.SetValue(name, obj);						
+								settingsKey.SetValue(name, obj);						
 							}
 						}
 						catch (Exception exc)
@@ -1895,7 +1895,7 @@ namespace BattConfig
 		/// </summary>
 		/// <param name="name">Name of the value to set.</param>
 		/// <param name="value">Value to set.</param>
-		/// <param name="currenValue">currenValue</param>
+		/// <param name="currentValue">currentValue</param>
 		/// <returns>value value</returns>
 		private static bool SetRegValue(string name, bool value, bool currentValue)
 		{
@@ -1910,8 +1910,8 @@ namespace BattConfig
 						", " + value + ")");
 				}
 			}
-			// code for no lock
-			if (lockSettingsKey == null)
+			// code for no settings key
+			if (settingsKey == null)
 			{
 				// With no key open the in-memory copy still changes, but nothing is stored.
 				return value;
@@ -1919,7 +1919,7 @@ namespace BattConfig
 
 			// Booleans are stored as DWORD 1 or 0, which is the form GetRegValue(bool) casts back
 			// and Export writes as "= 1" or "= 0".
-			lockSettingsKey.SetValue(name, value ? 1 : 0);
+			settingsKey.SetValue(name, value ? 1 : 0);
 			return value;
 		}
 
@@ -1928,7 +1928,7 @@ namespace BattConfig
 		/// </summary>
 		/// <param name="name">Name of the value to set.</param>
 		/// <param name="value">Value to set.</param>
-		/// <param name="currenValue">currenValue</param>
+		/// <param name="currentValue">currentValue</param>
 		/// <returns>value value</returns>
 		public static int SetRegValue(string name, int value, int currentValue)
 		{
@@ -1943,13 +1943,13 @@ namespace BattConfig
 						", " + value + ")");
 				}
 			}
-			// code for no lock
-			if (lockSettingsKey == null)
+			// code for no settings key
+			if (settingsKey == null)
 			{
 				return value;
 			}
 
-			lockSettingsKey.SetValue(name, value);
+			settingsKey.SetValue(name, value);
 			return value;
 		}
 
@@ -1959,7 +1959,7 @@ namespace BattConfig
 		/// </summary>
 		/// <param name="name">Name of the value to set.</param>
 		/// <param name="value">Value to set.</param>
-		/// <param name="currenValue">currenValue</param>
+		/// <param name="currentValue">currentValue</param>
 		/// <returns>value value</returns>
 		private static string SetRegValue(string name, string value, string currentValue)
 		{
@@ -1974,13 +1974,13 @@ namespace BattConfig
 						", " + value + ")");
 				}
 			}
-			// code for no lock
-			if (lockSettingsKey == null)
+			// code for no settings key
+			if (settingsKey == null)
 			{
 				return value;
 			}
 
-			lockSettingsKey.SetValue(name, value);
+			settingsKey.SetValue(name, value);
 			return value;
 		}
 
@@ -1992,8 +1992,8 @@ namespace BattConfig
 		/// <returns>The boolean registry value or the default value if not found.</returns>
 		private static bool GetRegValue(string name, bool value)
 		{
-			// code for no lock
-			if (lockSettingsKey == null)
+			// code for no settings key
+			if (settingsKey == null)
 			{
 				// Without the key every read
 				// returns its default.
@@ -2002,7 +2002,7 @@ namespace BattConfig
 				
 			// The fallback is turned into 1/0 so that stored and default values both come back as
 			// an int. Any non-zero DWORD, for example 2, reads as true.
-			object currentValue = lockSettingsKey.GetValue(name, value ? 1 : 0);
+			object currentValue = settingsKey.GetValue(name, value ? 1 : 0);
 			value = (((int) currentValue) == 0) ? false : true;
 			if (BCLog.LogDebug)
 			{
@@ -2021,15 +2021,15 @@ namespace BattConfig
 		/// <returns>The int registry value or the default value if not found.</returns>
 		private static int GetRegValue(string name, int value)
 		{
-			// code for no lock
-			if (lockSettingsKey == null)
+			// code for no settings key
+			if (settingsKey == null)
 			{
 				return value;
 			}
 
 			// GetValue returns the stored object, or the fallback when the name is absent. The
 			// cast expects a DWORD, which is what SetRegValue and Import write for numbers.
-			value = (int) lockSettingsKey.GetValue(name, value);
+			value = (int) settingsKey.GetValue(name, value);
 			if (BCLog.LogDebug)
 			{
 				BCLog.Debug("BCSettings.GetRegValue(" + name + 
@@ -2046,15 +2046,15 @@ namespace BattConfig
 		/// <returns>The string registry value or the default value if not found.</returns>
 		private static string GetRegValue(string name, string value)
 		{
-			// code for no lock
-			if (lockSettingsKey == null)
+			// code for no settings key
+			if (settingsKey == null)
 			{
 				return value;
 			}
 
 			// The fallback comes back when the name is missing. That is where the empty-string and
 			// Tahoma defaults above come from.
-			value = (string) lockSettingsKey.GetValue(name, value);
+			value = (string) settingsKey.GetValue(name, value);
 			if (BCLog.LogDebug)
 			{
 				BCLog.Debug("BCSettings.GetRegValue(" + name + 

@@ -82,7 +82,7 @@ namespace BattConfig.Tests
 
         public static RegistryKey SettingsKey
         {
-            get { return Get<RegistryKey>(typeof(BCSettings), "lockSettingsKey"); }
+            get { return Get<RegistryKey>(typeof(BCSettings), "settingsKey"); }
         }
 
         /// <summary>
