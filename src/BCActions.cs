@@ -23,11 +23,11 @@ namespace BattConfig
         public static bool IsPortrait()
         {
             // Get the current screen orientation.
-            Rectangle workingArea = Screen.PrimaryScreen.Bounds;
+            Rectangle bounds = Screen.PrimaryScreen.Bounds;
 
             // Use the height and width of the screen bounds to
             // determine the screen orientation
-            int height = workingArea.Height;
+            int height = bounds.Height;
             int width = Screen.PrimaryScreen.Bounds.Width;
             return (height >= width);
         }

@@ -1162,12 +1162,12 @@ namespace BattConfig
         {
             int[] areaSettings = new int[12];
             int areaSettingsIndex = 0;
-            int firstActiveArea = 1;
+            int lastActiveArea = 1;
             for (int i = 1; i <= 6; i++)
             {
                 if (BCSettings.AreaEnabled(i))
                 {
-                    firstActiveArea = i;
+                    lastActiveArea = i;
                     int numberItems = BCSettings.Rows(i) * BCSettings.Columns(i);
                     for (int j = 0; j < numberItems; j++)
                     {
@@ -1180,7 +1180,7 @@ namespace BattConfig
             }
             for (int i = areaSettingsIndex; i < 12; i++)
             {
-                areaSettings[i] = firstActiveArea;
+                areaSettings[i] = lastActiveArea;
             }
 
             labelArea1.Text = BCSettings.Int2String(areaSettings[0]);

@@ -20,9 +20,9 @@ namespace BattConfig {
 		
 		public BCFontPickerForm() {
 			InitializeComponent();
-			bool p = BCActions.IsPortrait();
+			bool portrait = BCActions.IsPortrait();
 			// Starts with row 1's size for the current orientation; SetInitialized replaces it.
-			this.numericUpDownFontSize.Text = BCSettings.Int2String(p ? BCSettings.FontSize(1) : BCSettings.FontSizeLandscape(1));
+			this.numericUpDownFontSize.Text = BCSettings.Int2String(portrait ? BCSettings.FontSize(1) : BCSettings.FontSizeLandscape(1));
 			int count = BCSettings.FontsAvailableCount;
 			fontNames = new string[count];
 			for (int i = 0; i < count; i++) {
@@ -58,8 +58,8 @@ namespace BattConfig {
 			string name = "Tahoma";
 			int size = 16;
 			int type = 1;
-			bool p = BCActions.IsPortrait();
-			size = p ? BCSettings.FontSize(row) : BCSettings.FontSizeLandscape(row);
+			bool portrait = BCActions.IsPortrait();
+			size = portrait ? BCSettings.FontSize(row) : BCSettings.FontSizeLandscape(row);
 			name = BCSettings.FontName(row);
 			type = BCSettings.FontType(row);
 			this.numericUpDownFontSize.Text = BCSettings.Int2String(size);
@@ -116,14 +116,14 @@ namespace BattConfig {
 		private void UpdateFontName() {
 			string fName = fontNames[selectedFontNameIndex];
 			this.smartButtonFontName.Text = fName;
-			bool p = BCActions.IsPortrait();
+			bool portrait = BCActions.IsPortrait();
 			// Stores a size one above the current one and saves with the new name already set. It
 			// then blocks the UI thread for two seconds, stores a size one lower and saves again.
-			if (p) BCSettings.FontSize(row, BCSettings.FontSize(row) + 1); else BCSettings.FontSizeLandscape(row, BCSettings.FontSizeLandscape(row) + 1);
+			if (portrait) BCSettings.FontSize(row, BCSettings.FontSize(row) + 1); else BCSettings.FontSizeLandscape(row, BCSettings.FontSizeLandscape(row) + 1);
 			BCSettings.FontName(row, fName);
 			BCSettings.AutoSave();
 			System.Threading.Thread.Sleep(2000);
-			if (p) BCSettings.FontSize(row, BCSettings.FontSize(row) - 1); else BCSettings.FontSizeLandscape(row, BCSettings.FontSizeLandscape(row) - 1);
+			if (portrait) BCSettings.FontSize(row, BCSettings.FontSize(row) - 1); else BCSettings.FontSizeLandscape(row, BCSettings.FontSizeLandscape(row) - 1);
 			BCSettings.AutoSave();
 		}
 
@@ -140,8 +140,8 @@ namespace BattConfig {
 		/// </summary>
 		private void UpdateFontSize() {
 			int size = BCSettings.String2Int(this.numericUpDownFontSize.Text);
-			bool p = BCActions.IsPortrait();
-			if (p) {
+			bool portrait = BCActions.IsPortrait();
+			if (portrait) {
 				BCSettings.FontSize(row, size);
 			} else {
 				BCSettings.FontSizeLandscape(row, size);
@@ -199,7 +199,7 @@ namespace BattConfig {
 		/// <summary>
 		/// Saves the settings before opening the typeface picker.
 		/// </summary>
-		private void domainUpDownFontName_Click(object sender, System.EventArgs e) {
+		private void smartButtonFontName_Click(object sender, System.EventArgs e) {
 			BCSettings.AutoSave();
 			PickInfoName();
 		}
@@ -300,7 +300,7 @@ namespace BattConfig {
 			resources.ApplyResources(this.smartButtonFontName, "smartButtonFontName");
 			this.smartButtonFontName.ForeColor = System.Drawing.Color.White;
 			this.smartButtonFontName.Name = "smartButtonFontName";
-			this.smartButtonFontName.Click += new System.EventHandler(this.domainUpDownFontName_Click);
+			this.smartButtonFontName.Click += new System.EventHandler(this.smartButtonFontName_Click);
 			// 
 			// smartButtonFontType
 			// 

@@ -96,9 +96,9 @@ namespace BattConfig
                 initialized = false;
                 FillInfo();
             }
-            catch (Exception tim)
+            catch (Exception ex)
             {
-                BCActions.Error("Error in Init Form: " + tim.Message);
+                BCActions.Error("Error in Init Form: " + ex.Message);
             }
 
             initialized = true;
@@ -149,9 +149,9 @@ namespace BattConfig
                 FillInfo();
                 initialized = true;
             }
-            catch (Exception tim)
+            catch (Exception ex)
             {
-                BCActions.Error("Error in AutoSave: " + tim.Message);
+                BCActions.Error("Error in AutoSave: " + ex.Message);
             }
 
         }

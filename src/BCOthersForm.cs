@@ -167,31 +167,31 @@ namespace BattConfig
         /// </summary>
         private void buttonYDown_Click(object sender, System.EventArgs e)
         {
-            int z = BCSettings.String2Int(numericUpDownBackgroundY.Text);
-            z--;
-            numericUpDownBackgroundY.Text = BCSettings.Int2String(z);
+            int number = BCSettings.String2Int(numericUpDownBackgroundY.Text);
+            number--;
+            numericUpDownBackgroundY.Text = BCSettings.Int2String(number);
             AutoSave();
         }
 
         private void buttonXDown_Click(object sender, System.EventArgs e)
         {
-            int z = BCSettings.String2Int(numericUpDownBackgroundX.Text);
-            z--;
-            numericUpDownBackgroundX.Text = BCSettings.Int2String(z);
+            int number = BCSettings.String2Int(numericUpDownBackgroundX.Text);
+            number--;
+            numericUpDownBackgroundX.Text = BCSettings.Int2String(number);
             AutoSave();
         }
         private void buttonYUp_Click(object sender, System.EventArgs e)
         {
-            int z = BCSettings.String2Int(numericUpDownBackgroundY.Text);
-            z++;
-            numericUpDownBackgroundY.Text = BCSettings.Int2String(z);
+            int number = BCSettings.String2Int(numericUpDownBackgroundY.Text);
+            number++;
+            numericUpDownBackgroundY.Text = BCSettings.Int2String(number);
             AutoSave();
         }
         private void buttonXUp_Click(object sender, System.EventArgs e)
         {
-            int z = BCSettings.String2Int(numericUpDownBackgroundX.Text);
-            z++;
-            numericUpDownBackgroundX.Text = BCSettings.Int2String(z);
+            int number = BCSettings.String2Int(numericUpDownBackgroundX.Text);
+            number++;
+            numericUpDownBackgroundX.Text = BCSettings.Int2String(number);
             AutoSave();
         }
 
@@ -201,24 +201,24 @@ namespace BattConfig
         /// </summary>
         private void buttonCircularSecondsUp_Click(object sender, System.EventArgs e)
         {
-            int z = BCSettings.String2Int(numericUpDownCircularSeconds.Text);
-            z++;
-            numericUpDownCircularSeconds.Text = BCSettings.Int2String(z);
+            int number = BCSettings.String2Int(numericUpDownCircularSeconds.Text);
+            number++;
+            numericUpDownCircularSeconds.Text = BCSettings.Int2String(number);
             AutoSave();
         }
         private void buttonBatteryPollUp_Click(object sender, System.EventArgs e)
         {
-            int z = BCSettings.String2Int(numericUpDownBatteryPoll.Text);
-            z++;
-            numericUpDownBatteryPoll.Text = BCSettings.Int2String(z);
+            int number = BCSettings.String2Int(numericUpDownBatteryPoll.Text);
+            number++;
+            numericUpDownBatteryPoll.Text = BCSettings.Int2String(number);
             AutoSave();
         }
 
         private void buttonLogToFileUp_Click(object sender, System.EventArgs e)
         {
-            int z = BCSettings.String2Int(numericUpDownLogToFileSeconds.Text);
-            z++;
-            numericUpDownLogToFileSeconds.Text = BCSettings.Int2String(z);
+            int number = BCSettings.String2Int(numericUpDownLogToFileSeconds.Text);
+            number++;
+            numericUpDownLogToFileSeconds.Text = BCSettings.Int2String(number);
             AutoSave();
         }
 
@@ -228,11 +228,11 @@ namespace BattConfig
         /// </summary>
         private void buttonCircularSecondsDown_Click(object sender, System.EventArgs e)
         {
-            int z = BCSettings.String2Int(numericUpDownCircularSeconds.Text);
-            if (z > 1)
+            int number = BCSettings.String2Int(numericUpDownCircularSeconds.Text);
+            if (number > 1)
             {
-                z--;
-                numericUpDownCircularSeconds.Text = BCSettings.Int2String(z);
+                number--;
+                numericUpDownCircularSeconds.Text = BCSettings.Int2String(number);
                 AutoSave();
             }
         }
@@ -241,11 +241,11 @@ namespace BattConfig
         /// </summary>
         private void buttonBatteryPollDown_Click(object sender, System.EventArgs e)
         {
-            int z = BCSettings.String2Int(numericUpDownBatteryPoll.Text);
-            if (z > 1)
+            int number = BCSettings.String2Int(numericUpDownBatteryPoll.Text);
+            if (number > 1)
             {
-                z--;
-                numericUpDownBatteryPoll.Text = BCSettings.Int2String(z);
+                number--;
+                numericUpDownBatteryPoll.Text = BCSettings.Int2String(number);
                 AutoSave();
             }
         }
@@ -255,11 +255,11 @@ namespace BattConfig
         /// </summary>
         private void buttonLogToFileDown_Click(object sender, System.EventArgs e)
         {
-            int z = BCSettings.String2Int(numericUpDownLogToFileSeconds.Text);
-            if (z > 1)
+            int number = BCSettings.String2Int(numericUpDownLogToFileSeconds.Text);
+            if (number > 1)
             {
-                z--;
-                numericUpDownLogToFileSeconds.Text = BCSettings.Int2String(z);
+                number--;
+                numericUpDownLogToFileSeconds.Text = BCSettings.Int2String(number);
                 AutoSave();
             }
         }

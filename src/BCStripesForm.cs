@@ -709,11 +709,11 @@ namespace BattConfig
 		// reduced list shown here, by comparing the entry texts.
 		private void FillSelection2Index()
 		{
-			string percent = BCContentForm.texts[selection];
+			string text = BCContentForm.texts[selection];
 
 			for(int i = 0; i < texts.Length; i++)
 			{
-				if(percent.Equals(texts[i]))
+				if(text.Equals(texts[i]))
 				{
 					selection2Index = i;
 					if(BCLog.LogDebug)
@@ -725,10 +725,10 @@ namespace BattConfig
 		}
 		private void FillIndex2Selection()
 		{
-			string percent = texts[selection2Index];
+			string text = texts[selection2Index];
 			for(int i = 0; i < BCContentForm.texts.Length; i++)
 			{
-				if(percent.Equals(BCContentForm.texts[i]))
+				if(text.Equals(BCContentForm.texts[i]))
 				{
 					selection = i;
 					if(BCLog.LogDebug)

@@ -389,9 +389,9 @@ namespace BattConfig
         private void menuItemNext_Click(object sender, EventArgs e)
         {
             AutoSave();
-            BCColorsForm backlightColors = BCColorsForm.GetInstance();
-            backlightColors.Owner = Owner;
-            backlightColors.InitAndShow();
+            BCColorsForm colorsForm = BCColorsForm.GetInstance();
+            colorsForm.Owner = Owner;
+            colorsForm.InitAndShow();
             this.Hide();
         }
         #endregion
