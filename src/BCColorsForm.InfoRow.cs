@@ -77,7 +77,7 @@ namespace BattConfig
 		{
 			AutoSave();
 			
-			if(selectionInfo < 12)
+			if(selectionInfo < BCSettings.MAX_INFO_ROWS)
 			{
 				selectionInfo ++;
 			}
@@ -99,7 +99,7 @@ namespace BattConfig
 			}
 			else
 			{
-				selectionInfo = 12;
+				selectionInfo = BCSettings.MAX_INFO_ROWS;
 			}
 			
 			FillInfo();

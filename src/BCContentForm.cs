@@ -1139,7 +1139,7 @@ namespace BattConfig
 
         private void FillInfo()
         {
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < BCSettings.MAX_INFO_ROWS; i++)
             {
                 domainUpDownRowSelectedIndex[i] = BCSettings.BattClockInfo(i + 1);
             }
@@ -1160,10 +1160,10 @@ namespace BattConfig
 
         private void Init()
         {
-            int[] areaSettings = new int[12];
+            int[] areaSettings = new int[BCSettings.MAX_INFO_ROWS];
             int areaSettingsIndex = 0;
             int lastActiveArea = 1;
-            for (int i = 1; i <= 6; i++)
+            for (int i = 1; i <= BCSettings.MAX_AREAS; i++)
             {
                 if (BCSettings.AreaEnabled(i))
                 {
@@ -1172,13 +1172,13 @@ namespace BattConfig
                     for (int j = 0; j < numberItems; j++)
                     {
                         // The rows are 12: cells past the 12th have no row.
-                        if (j + areaSettingsIndex >= 12) break;
+                        if (j + areaSettingsIndex >= BCSettings.MAX_INFO_ROWS) break;
                         areaSettings[j + areaSettingsIndex] = i;
                     }
                     areaSettingsIndex = areaSettingsIndex + numberItems;
                 }
             }
-            for (int i = areaSettingsIndex; i < 12; i++)
+            for (int i = areaSettingsIndex; i < BCSettings.MAX_INFO_ROWS; i++)
             {
                 areaSettings[i] = lastActiveArea;
             }
@@ -1241,7 +1241,7 @@ namespace BattConfig
             }
             try
             {
-                for (int i = 0; i < 12; i++)
+                for (int i = 0; i < BCSettings.MAX_INFO_ROWS; i++)
                 {
                     BCSettings.BattClockInfo(i + 1, domainUpDownRowSelectedIndex[i]);
                 }
@@ -1274,8 +1274,8 @@ namespace BattConfig
 
         private static BCContentForm instance = null;
         private bool initialized = false;
-        public static string[] texts = new string[81];
-        private static int[] domainUpDownRowSelectedIndex = new int[12];
+        public static string[] texts = new string[BCSettings.MAX_ENUM];
+        private static int[] domainUpDownRowSelectedIndex = new int[BCSettings.MAX_INFO_ROWS];
         private static BCInfoSelectorForm selector = null;
 
         private void PickInfo(int row)

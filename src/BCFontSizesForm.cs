@@ -165,7 +165,7 @@ namespace BattConfig
 
         private void buttonSameLandscape_Click(object sender, System.EventArgs e)
         {
-            for (int row = 1; row <= 12; ++row)
+            for (int row = 1; row <= BCSettings.MAX_INFO_ROWS; ++row)
             {
                 BCSettings.FontSizeLandscape(row, BCSettings.FontSize(row));
             }

@@ -591,7 +591,7 @@ namespace BattConfig
 		{
 			int selectedValue = BCSettings.String2Int(numericUpDownRows.Text);
 			int columnValue = BCSettings.String2Int(numericUpDownColumns.Text);
-			if( ((selectedValue + 1) * columnValue) <= 12 )
+			if( ((selectedValue + 1) * columnValue) <= BCSettings.MAX_INFO_ROWS )
 			{
 				selectedValue++;
 				numericUpDownRows.Text = BCSettings.Int2String(selectedValue);
@@ -603,7 +603,7 @@ namespace BattConfig
 		{
 			int selectedValue = BCSettings.String2Int(numericUpDownColumns.Text);
 			int rowValue = BCSettings.String2Int(numericUpDownRows.Text);
-			if( (rowValue * (selectedValue + 1)) <= 12 )
+			if( (rowValue * (selectedValue + 1)) <= BCSettings.MAX_INFO_ROWS )
 			{
 				selectedValue++;
 				numericUpDownColumns.Text = BCSettings.Int2String(selectedValue);
@@ -716,7 +716,7 @@ namespace BattConfig
 			AutoSave();
 			if( selectionArea < 2 )
 			{
-				selectionArea = 6;
+				selectionArea = BCSettings.MAX_AREAS;
 			}
 			else
 			{

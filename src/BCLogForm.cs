@@ -22,7 +22,7 @@ namespace BattConfig
         private static BCLogForm instance = null;
         private bool initialized = false;
 
-        private static String[] texts = new String[81 - SKIPPED];
+        private static String[] texts = new String[BCSettings.MAX_ENUM - SKIPPED];
 
         private static int selection = 0;
         private static int selection2Index = 0;
@@ -39,7 +39,7 @@ namespace BattConfig
         {
             BCContentForm.GetInstance();
             int countr = 0;
-            for (int r = 1; r < 81; r++)
+            for (int r = 1; r < BCSettings.MAX_ENUM; r++)
             {
                 if (r != 4 && r != 3 && r != 2 && r != 1 && r != 6 && r != 5 && r != 0 && r != 9
                     && r != 10 && r != 11 && r != 8 && r != 7)
@@ -59,7 +59,7 @@ namespace BattConfig
         private void FillSelection2Index()
         {
             String value = texts[selection];
-            for (int r = 0; r < 81; r++)
+            for (int r = 0; r < BCSettings.MAX_ENUM; r++)
             {
                 if (value.Equals(BCContentForm.texts[r]))
                 {

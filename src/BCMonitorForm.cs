@@ -101,17 +101,17 @@ namespace BattConfig
                 BCContentForm.GetInstance();
                 if ("Wifi".Equals(what))
                 {
-                    labelKBytesReceivedTotal.Text = BCContentForm.texts[38];
-                    labelKBytesSentTotal.Text = BCContentForm.texts[39];
-                    labelKBytesTotal.Text = BCContentForm.texts[40];
-                    labelConnectTimeTotal.Text = BCContentForm.texts[41];
+                    labelKBytesReceivedTotal.Text = BCContentForm.texts[(int)InfoText.WIFI_KBytes_RECEIVED_TOTAL];
+                    labelKBytesSentTotal.Text = BCContentForm.texts[(int)InfoText.WIFI_KBytes_SENT_TOTAL];
+                    labelKBytesTotal.Text = BCContentForm.texts[(int)InfoText.WIFI_KBytes_TOTAL];
+                    labelConnectTimeTotal.Text = BCContentForm.texts[(int)InfoText.WIFI_TIME_TOTAL];
                 }
                 if ("Mobile".Equals(what))
                 {
-                    labelKBytesReceivedTotal.Text = BCContentForm.texts[48];
-                    labelKBytesSentTotal.Text = BCContentForm.texts[49];
-                    labelKBytesTotal.Text = BCContentForm.texts[50];
-                    labelConnectTimeTotal.Text = BCContentForm.texts[51];
+                    labelKBytesReceivedTotal.Text = BCContentForm.texts[(int)InfoText.MOBILE_KBytes_RECEIVED_TOTAL];
+                    labelKBytesSentTotal.Text = BCContentForm.texts[(int)InfoText.MOBILE_KBytes_SENT_TOTAL];
+                    labelKBytesTotal.Text = BCContentForm.texts[(int)InfoText.MOBILE_KBytes_TOTAL];
+                    labelConnectTimeTotal.Text = BCContentForm.texts[(int)InfoText.MOBILE_TIME_TOTAL];
                 }
 
                 textBoxKBytesReceivedTotal.Text = BCSettings.Int2String(Get("KBytesReceivedTotal"));

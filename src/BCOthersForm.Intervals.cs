@@ -28,7 +28,7 @@ namespace BattConfig
 			"TowerInfoSeconds"
 		};
 
-		private static readonly string[] secondsStrings = new string[14];
+		private static readonly string[] secondsStrings = new string[MAX_SECONDS];
 		private static readonly int[] secondsDefaultValues = {3, 1, 120, 2, 1, 1, 3, 1, 3, 1, 3, 60, 10, 90};
 		private static readonly int[] secondsValues = {3, 1, 120, 2, 1, 1, 3, 1, 3, 1, 3, 60, 10, 90};
 

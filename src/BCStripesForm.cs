@@ -12,7 +12,7 @@ namespace BattConfig
 		private static BCStripesForm instance = null;
 		private bool initialized = false;
 
-		private static string[] stripeNumberTexts = new string[6];
+		private static string[] stripeNumberTexts = new string[BCSettings.MAX_STRIPES];
 		private static string[] texts = new string[70];
 
 		private static BCInfoSelectorForm selector = null;
@@ -660,7 +660,7 @@ namespace BattConfig
 
 				BCContentForm contentForm = BCContentForm.GetInstance();
 				int j = 0;
-				for(int i = 0; i < 81; i++)
+				for(int i = 0; i < BCSettings.MAX_ENUM; i++)
 				{
 					if(i == 4)
 						continue;

@@ -33,8 +33,8 @@ namespace BattConfig
         #region " Fields "
         private static BCFormatsForm instance = null;
         private bool initialized = false;
-        private static String[] texts1 = new String[81];
-        private static String[] texts2 = new String[12];
+        private static String[] texts1 = new String[BCSettings.MAX_ENUM];
+        private static String[] texts2 = new String[BCSettings.MAX_REGKEYS];
         private static BCInfoSelectorForm selector = null;
         private static int selection = 0;
         private static int selection2 = 0;
@@ -263,18 +263,18 @@ namespace BattConfig
             texts1[0] = labelBatteryOnPower.Text;
             selection = 0;
 
-            texts2[0] = BCContentForm.texts[26];
-            texts2[1] = BCContentForm.texts[27];
-            texts2[2] = BCContentForm.texts[28];
-            texts2[3] = BCContentForm.texts[29];
-            texts2[4] = BCContentForm.texts[30];
-            texts2[5] = BCContentForm.texts[31];
-            texts2[6] = BCContentForm.texts[63];
-            texts2[7] = BCContentForm.texts[64];
-            texts2[8] = BCContentForm.texts[65];
-            texts2[9] = BCContentForm.texts[66];
-            texts2[10] = BCContentForm.texts[67];
-            texts2[11] = BCContentForm.texts[68];
+            texts2[0] = BCContentForm.texts[(int)InfoText.REGKEY_1];
+            texts2[1] = BCContentForm.texts[(int)InfoText.REGKEY_2];
+            texts2[2] = BCContentForm.texts[(int)InfoText.REGKEY_3];
+            texts2[3] = BCContentForm.texts[(int)InfoText.REGKEY_4];
+            texts2[4] = BCContentForm.texts[(int)InfoText.REGKEY_5];
+            texts2[5] = BCContentForm.texts[(int)InfoText.REGKEY_6];
+            texts2[6] = BCContentForm.texts[(int)InfoText.REGKEY_7];
+            texts2[7] = BCContentForm.texts[(int)InfoText.REGKEY_8];
+            texts2[8] = BCContentForm.texts[(int)InfoText.REGKEY_9];
+            texts2[9] = BCContentForm.texts[(int)InfoText.REGKEY_10];
+            texts2[10] = BCContentForm.texts[(int)InfoText.REGKEY_11];
+            texts2[11] = BCContentForm.texts[(int)InfoText.REGKEY_12];
             selection2 = 0;
         }
         #endregion
