@@ -139,7 +139,7 @@ namespace BattConfig
                 buttonColourMedium.ForeColor = BCSettings.ColorFromArgb(BCSettings.ThresholdMediumColor);
                 buttonColourHigh.ForeColor = BCSettings.ColorFromArgb(BCSettings.ThresholdHighColor);
 
-                BCContentForm bcContentFrm = BCContentForm.GetInstance();
+                BCContentForm.GetInstance();
 
                 selectionInfo = 1;
                 FillInfo();

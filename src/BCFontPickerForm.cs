@@ -128,9 +128,8 @@ namespace BattConfig {
 		}
 
 		private void UpdateFontType() {
-			int fType = selectedFontTypeIndex;
 			this.smartButtonFontType.Text = fontTypes[selectedFontTypeIndex];
-			BCSettings.FontType(row, fType);
+			BCSettings.FontType(row, selectedFontTypeIndex);
 			BCSettings.AutoSave();
 		}
 		

@@ -542,15 +542,15 @@ namespace BattConfig
 		{
 			AutoSave();
 			BCFontsizesForm.GetInstance().Owner = Owner;
-			((BCFontsizesForm)BCFontsizesForm.GetInstance()).InitAndShow();
+			BCFontsizesForm.GetInstance().InitAndShow();
 			this.Hide();	
 		}
 
 		private void menuIndex_Click(object sender, System.EventArgs e)
 		{
 			AutoSave();
-			((BCIndexForm)BCIndexForm.GetInstance()).Owner = Owner;
-			((BCIndexForm)BCIndexForm.GetInstance()).InitAndShow();
+			BCIndexForm.GetInstance().Owner = Owner;
+			BCIndexForm.GetInstance().InitAndShow();
 			this.Hide();	
 		}
 

@@ -52,7 +52,6 @@ namespace BattConfig {
 			lock (lockObject) {
 				Open();
 				StringBuilder logLine = new StringBuilder(128);
-				DateTime timenow = DateTime.Now;
 				logLine.Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 				logLine.Append(" ");
 				logLine.Append(Thread.CurrentThread.Name);

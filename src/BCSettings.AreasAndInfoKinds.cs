@@ -824,8 +824,7 @@ public static partial class BCSettings {
 
     public static int RGB(int r, int g, int b)
     {
-        int color = r + (g << 8) + (b << 16);
-        return color;
+        return r + (g << 8) + (b << 16);
     }
 
     // return value from Registry

@@ -1644,8 +1644,7 @@ namespace BattConfig
 		{
 			// Colours are packed with red in bits 0-7, green in bits 8-15 and blue in bits 16-23,
 			// the Win32 COLORREF order. For 0x0080FF, GetR gives 0xFF, which is 255.
-			int r = color & 0xff;
-			return r;
+			return color & 0xff;
 		}
 
 		/// <summary>
@@ -1656,8 +1655,7 @@ namespace BattConfig
 		public static int GetG(int color)
 		{
 			// Continuing the example, (0x0080FF & 0xFF00) >> 8 gives 0x80, which is 128.
-			int g = (color & 0xff00) >> 8;
-			return g;
+			return (color & 0xff00) >> 8;
 		}
 
 		/// <summary>
@@ -1669,8 +1667,7 @@ namespace BattConfig
 		{
 			// The mask is positive, so even a negative int gives 0 to 255: -1 yields 255. For
 			// 0x0080FF the result is 0.
-			int b = (color & 0xff0000) >> 16;
-			return b;
+			return (color & 0xff0000) >> 16;
 		}
 
 		/// <summary>

@@ -658,7 +658,7 @@ namespace BattConfig
 
 				selectionStripe = 0;
 
-				BCContentForm contentForm = BCContentForm.GetInstance();
+				BCContentForm.GetInstance();
 				int j = 0;
 				for(int i = 0; i < BCSettings.MAX_ENUM; i++)
 				{
@@ -944,7 +944,7 @@ namespace BattConfig
 
 			if(colorPicker.DialogResult == DialogResult.OK)
 			{
-				Color c = (Color)colorPicker.BehindColor;
+				Color c = colorPicker.BehindColor;
 				color = c.R + colorPicker.BehindColor.G * 256 + colorPicker.BehindColor.B * 256*256;
 			}
 
@@ -1205,7 +1205,7 @@ namespace BattConfig
 				// This file dialog takes a Regex as its filter
                 dlg.Filter = new System.Text.RegularExpressions.Regex(regex,
 					System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                DialogResult r = ((Form)dlg).ShowDialog();
+                DialogResult r = dlg.ShowDialog();
                 Show();
 
                 if(r == DialogResult.OK)

@@ -562,7 +562,6 @@ namespace BattConfig
         public BCAboutBoxForm()
         {
             InitializeComponent();
-            string exePath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
             Init();
         }
         #endregion
