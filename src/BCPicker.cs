@@ -81,7 +81,7 @@ namespace BattConfig
                 {
                     BCLog.Debug("Buffer length: " + size);
                 }
-                BCIImagingFactory pImgFactory = (BCIImagingFactory)Activator.CreateInstance(Type.GetType("BattConfig.ImagingFactory") ?? Type.GetTypeFromCLSID(new Guid("327ABDA8-072B-11D3-9D7B-0000F81EF32E")));
+                IImagingFactory pImgFactory = (IImagingFactory)Activator.CreateInstance(Type.GetType("BattConfig.ImagingFactory") ?? Type.GetTypeFromCLSID(new Guid("327ABDA8-072B-11D3-9D7B-0000F81EF32E")));
                 pImgFactory.CreateImageFromBuffer(data, size, BufferDisposalFlag.BufferDisposalFlagNone, out m_imagingImage);
                 if (BCLog.LogDebug)
                 {

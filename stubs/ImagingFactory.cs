@@ -6,7 +6,7 @@ using System.IO;
 
 namespace BattConfig
 {
-    public class ImagingFactory : BCIImagingFactory
+    public class ImagingFactory : IImagingFactory
     {
         public void CreateImageFromBuffer(byte[] buffer, uint size, BufferDisposalFlag disposalFlag, out IImage image)
         {

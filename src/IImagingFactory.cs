@@ -8,7 +8,7 @@ namespace BattConfig
     /// The handheld's imaging library, as far as the colour picker uses it.
     /// </summary>
     [ComImport, Guid("327ABDA7-072B-11D3-9D7B-0000F81EF32E"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface BCIImagingFactory
+    public interface IImagingFactory
     {
         void CreateImageFromBuffer(byte[] buffer, uint size, BufferDisposalFlag disposalFlag, out IImage image);
     }
